@@ -212,7 +212,7 @@ namespace FennoNo
 
                     try
                     {
-                        MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT AnswerData FROM " + FennoNo.Globals.qDATA + QuoteTableName(t5) + " WHERE (IdAnswer=@IdAnswer);", conn);
+                        MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT AnswerData FROM " + QuoteTableName(FennoNo.Globals.qDATA + t5) + " WHERE (IdAnswer=@IdAnswer);", conn);
                         adapter.SelectCommand.CommandType = CommandType.Text;
                         adapter.SelectCommand.Parameters.AddWithValue("@IdAnswer", aA);
                         DataTable dt;
@@ -363,7 +363,7 @@ namespace FennoNo
             // Search by IdAnswer keyword
             string strIdMime = "";
             String sTablelName = FennoNo.Globals.currentDB;
-            string sSQL2 = ("SELECT AnswerFileMime FROM " + FennoNo.Globals.qDATA + QuoteTableName(sTablelName) + " WHERE (IdAnswer=@IdAnswer);");
+            string sSQL2 = ("SELECT AnswerFileMime FROM " + QuoteTableName(FennoNo.Globals.qDATA + sTablelName) + " WHERE (IdAnswer=@IdAnswer);");
 
             MySqlConnection conn = new MySqlConnection(conCID.conMySQL);
             try
@@ -474,7 +474,7 @@ namespace FennoNo
                     string sT5 = bB[11];
                     sT5 = sT5.Replace(" ", "");
 
-                    string sSQL2 = "UPDATE " + QuoteTableName(sT5) + " SET AnswerStatus=@AnswerStatus,AnswerDescription=@AnswerDescription,AnswerMotivationRestriction=@AnswerMotivationRestriction WHERE (IdAnswer=@IdAnswer);";
+                    string sSQL2 = "UPDATE " + QuoteTableName(FennoNo.Globals.qDATA + sT5) + " SET AnswerStatus=@AnswerStatus,AnswerDescription=@AnswerDescription,AnswerMotivationRestriction=@AnswerMotivationRestriction WHERE (IdAnswer=@IdAnswer);";
 
                     MySqlConnection conn2 = new MySqlConnection(FennoNo.Globals.ConnectionMySQL);
                     try
@@ -595,7 +595,7 @@ namespace FennoNo
                         string sT5 = bB[11];
                         sT5 = sT5.Replace(" ", "");
 
-                        string sSQL2 = "DELETE FROM " + FennoNo.Globals.qDATA + QuoteTableName(sT5) + " WHERE ((IdAnswer=@IdAnswer) AND (AnswerOwner=@AnswerOwner));";
+                        string sSQL2 = "DELETE FROM " + QuoteTableName(FennoNo.Globals.qDATA + sT5) + " WHERE ((IdAnswer=@IdAnswer) AND (AnswerOwner=@AnswerOwner));";
 
                         MySqlConnection conn3 = new MySqlConnection(FennoNo.Globals.ConnectionMySQL);
                         try
@@ -665,7 +665,7 @@ namespace FennoNo
                     string t6 = sValueT2[0].Substring(1);               //--------> Question
                     string tableSearchName = returnTableAnswerName();   // -------> AnswerTopicName <--------
 
-                    string sSQL2 = "DELETE FROM " + FennoNo.Globals.qDATA + QuoteTableName(tableSearchName) + " WHERE ((Question=@Question) AND (AnswerOwner=@AnswerOwner));";
+                    string sSQL2 = "DELETE FROM " + QuoteTableName(FennoNo.Globals.qDATA + tableSearchName) + " WHERE ((Question=@Question) AND (AnswerOwner=@AnswerOwner));";
 
 
                     MySqlConnection conn3 = new MySqlConnection(FennoNo.Globals.ConnectionMySQL);

@@ -55,7 +55,7 @@ namespace FennoNo
                 // The header is rebuilt before each call. The password goes out as an MD5 hash of
                 // the stored value.
                 objAuthSoapHeader.strUserName = strUserName;
-                objAuthSoapHeader.strPassword = this.getMd5Hash(strPassword);
+                objAuthSoapHeader.strPassword = strPassword.MD5();
                 objWebService.AuthSoapHdValue = objAuthSoapHeader;
 
                 string body = "<p align='center'><b>Hello there</b></p>" + "<br/><p align='center'> The new login to FennoNo on date : <b>" + DateTime.Now.ToString() + "</b><br/>Please check the current activity if it was not you.</p><br/><p align='center'>I wish you continued success with <b>FennoNo</b> .</p><br/><br/><p align='center'><b>Please do not send replay to this email .</b></p>";
@@ -89,7 +89,7 @@ namespace FennoNo
             CrazyBanner showBanner = new CrazyBanner();
             showBanner.Show();
         }
-        private void InsertAnswerTable(object sender, EventArgs e, string pathNameDB)
+        internal void InsertAnswerTable(object sender, EventArgs e, string pathNameDB)
         {
             // The table name is qDATA plus pathNameDB. Doubling backticks keeps the whole name
             // inside one quoted identifier. IF NOT EXISTS lets a repeated import of the same field

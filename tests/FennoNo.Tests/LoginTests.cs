@@ -1,0 +1,33 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace FennoNo.Tests
+{
+    public class LoginTests
+    {
+        [Fact]
+        public void OrdinaryUserSignsInAndSeesOwnGroups()
+        {
+            Ui.Run(() =>
+            {
+                Main main = Ui.Login("maria", "maria2026");
+                Assert.True(main != null, string.Join("\n", Ui.Messages));
+                Assert.False(Globals.DemoMode);
+                Assert.Contains("|Home", Ui.Get<ListBox>(main, "listBox3").Items.Cast<string>());
+            });
+        }
+
+        [Fact]
+        public void WrongPasswordAndEmptyNameStayOnLogin()
+        {
+            Ui.Run(() =>
+            {
+                Assert.Null(Ui.Login("maria", "nope"));
+                Assert.Null(Ui.Login("", "maria2026"));
+                Assert.Equal(new[] { "The user name or the password is wrong.", "Please write the user name." }, Ui.Messages);
+                Assert.True(Ui.Open<Login>().Visible);
+            });
+        }
+    }
+}

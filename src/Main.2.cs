@@ -573,9 +573,7 @@ namespace FennoNo
             bool resultApply = false;
             if (listBox2.SelectedIndex != -1)
             {
-                // Check rights for delete row
-                string userNickName = Program.ReturnUserNickName(sender, e, FennoNo.Globals.NameUser);
-
+                // Check rights for delete row: the answer's owner is the signed-in user
                 string text = "Do you want to delete row?";
                 string caption = "Deleted Row";
                 string messageBoxText;
@@ -586,7 +584,7 @@ namespace FennoNo
                 {
                     string aA = listBox2.Items[listBox2.SelectedIndex].ToString();
                     string[] bB = aA.Split('|');
-                    if (bB[8].Replace(" ", "") == userNickName)
+                    if (bB[8].Replace(" ", "") == FennoNo.Globals.NameUser)
                     {
                         // Credential is the same
                         aA = bB[9];

@@ -34,7 +34,6 @@ namespace FennoNo
             this.Text = Globals.ApplicationFennoNoCurrentVersion + " ~ " + Globals.NickNameUser;
             radioButton12.Checked = true;
             comboBox1.Items.AddRange(new object[] { "5", "10", "30", "60", "300" });
-            comboBox2.Items.AddRange(new object[] { "5", "10", "30", "60", "300" });
             comboBox3.Items.AddRange(new object[] { "10", "50", "100", "1000", "ALL" });
             comboBox4.Items.AddRange(new object[] { "1", "7", "30", "365", "ALL" });
             comboBox1.Text = "60";
@@ -57,6 +56,24 @@ namespace FennoNo
         }
 
         /// <summary>
+        /// The clusters of the connection file (config/dbconnection.xml), none when it is missing.
+        /// </summary>
+        internal static List<XmldbClusterConf> ReadClusterFile()
+        {
+            List<XmldbClusterConf> items = new List<XmldbClusterConf>();
+            if (File.Exists(Globals.FileDBConnection))
+            {
+                using (FileStream stream = new FileStream(Globals.FileDBConnection, FileMode.Open))
+                {
+                    XmldbListClustersConf list = (XmldbListClustersConf)new XmlSerializer(typeof(XmldbListClustersConf)).Deserialize(stream);
+                    if (list.XmldbClusterConfItem != null)
+                        items.AddRange(list.XmldbClusterConfItem);
+                }
+            }
+            return items;
+        }
+
+        /// <summary>
         /// Builds the cluster lists from the clusters of the connection file whose index is listed
         /// in config.txt; each connects as that cluster's user.
         /// </summary>
@@ -64,16 +81,9 @@ namespace FennoNo
         {
             listClusterId.Clear();
             listClusterConnection.Clear();
-            if (!File.Exists(Globals.FileDBConnection))
-                return;
             try
             {
-                XmldbListClustersConf list;
-                using (FileStream stream = new FileStream(Globals.FileDBConnection, FileMode.Open))
-                {
-                    list = (XmldbListClustersConf)new XmlSerializer(typeof(XmldbListClustersConf)).Deserialize(stream);
-                }
-                foreach (XmldbClusterConf c in list.XmldbClusterConfItem)
+                foreach (XmldbClusterConf c in ReadClusterFile())
                 {
                     if (!Globals.AppIDList.Contains(c.clusterIndex) || listClusterId.Contains(c.clusterIndex))
                         continue;
@@ -99,14 +109,13 @@ namespace FennoNo
         }
 
         /// <summary>
-        /// The answer tables of the cluster as one derived table, for example
-        /// "(SELECT * FROM qDATA_a UNION SELECT * FROM qDATA_b) AS U".
+        /// The names of the answer tables (qDATA_...) of the database the connection string names.
         /// </summary>
-        internal string returnTableExist(object sender, EventArgs e, connectionClusterId cluster)
+        internal static List<string> AnswerTables(string conMySQL)
         {
             List<string> tables = new List<string>();
             string Sql = "SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME LIKE @prefix ORDER BY TABLE_NAME;";
-            MySqlConnection MySQLConnection = new MySqlConnection(cluster.conMySQL);
+            MySqlConnection MySQLConnection = new MySqlConnection(conMySQL);
             try
             {
                 MySQLConnection.Open();
@@ -116,23 +125,33 @@ namespace FennoNo
                 {
                     while (myReader.Read())
                     {
-                        tables.Add("SELECT * FROM " + myReader.GetString(0));
+                        tables.Add(myReader.GetString(0));
                     }
                 }
             }
             catch (Exception ex)
             {
                 string sTXT = "System Error : " + ex.Message;
-                MessageBox.Show(this, Globals.GeneralErrMsg, "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show(Globals.GeneralErrMsg, "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             finally
             {
                 MySQLConnection.Close();
                 MySQLConnection.Dispose();
             }
+            return tables;
+        }
+
+        /// <summary>
+        /// The answer tables of the cluster as one derived table, for example
+        /// "(SELECT * FROM qDATA_a UNION SELECT * FROM qDATA_b) AS U".
+        /// </summary>
+        internal string returnTableExist(object sender, EventArgs e, connectionClusterId cluster)
+        {
+            List<string> tables = AnswerTables(cluster.conMySQL);
             if (tables.Count == 0)
                 return "";
-            return "(" + string.Join(" UNION ", tables) + ") AS U";
+            return "(SELECT * FROM " + string.Join(" UNION SELECT * FROM ", tables) + ") AS U";
         }
 
         /// <summary>

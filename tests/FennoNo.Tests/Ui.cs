@@ -50,7 +50,7 @@ namespace FennoNo.Tests
             }
             ready.Set();
             if (!done.WaitOne(TimeSpan.FromMinutes(2)))
-                throw new TimeoutException("The UI thread did not finish.");
+                throw new TimeoutException("The UI thread did not finish; message boxes: " + string.Join(" / ", Messages));
             if (error != null)
                 throw new Exception("UI body failed: " + error.Message, error);
         }
@@ -70,6 +70,8 @@ namespace FennoNo.Tests
                     if (f.FieldType == typeof(string) && ((string)f.GetValue(null)).StartsWith(old))
                         f.SetValue(null, dir + "//" + ((string)f.GetValue(null)).Substring(old.Length));
             System.IO.Directory.SetCurrentDirectory(dir);
+            // Mono's file dialog opens in the desktop folder, which a bare machine lacks.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
         static void Loop()
@@ -113,11 +115,16 @@ namespace FennoNo.Tests
                 }
                 else if (type.EndsWith("DialogForm") && f.Visible && PickFile != null)
                 {
-                    FileDialog dialog = Application.OpenForms.Cast<Form>().SelectMany(o => o.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                        .Where(x => typeof(FileDialog).IsAssignableFrom(x.FieldType)).Select(x => (FileDialog)x.GetValue(o))).FirstOrDefault(d => d != null);
-                    ((ComboBox)Field(dialog, "fileNameComboBox")).Text = PickFile;
+                    FileDialog dialog = (FileDialog)Field(f, "owner");
+                    // Typed and pressed after this tick returns, so a box the dialog shows is
+                    // answered too.
+                    string file = PickFile;
                     PickFile = null;
-                    ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        ((ComboBox)Field(dialog, "fileNameComboBox")).Text = file;
+                        ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    }));
                 }
             }
         }
@@ -140,6 +147,15 @@ namespace FennoNo.Tests
         public static void Click(object form, string button)
         {
             Get<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>
+        /// Calls a handler that no control can raise from code, such as a double click.
+        /// </summary>
+        public static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         public static void Menu(Form form, string item)

@@ -275,7 +275,7 @@ namespace FennoNo
         /// goes to the shell or to a command line, this filter keeps a logo link from naming a
         /// local file or program.
         /// </summary>
-        private static string WebLink(string address)
+        internal static string WebLink(string address)
         {
             Uri uri;
             // TryCreate never throws on bad text. It just returns false, so a malformed address

@@ -671,8 +671,8 @@ namespace FennoNo
             // 
             // radioButton10
             // 
-            this.radioButton10.AutoSize = true;
-            this.radioButton10.Location = new System.Drawing.Point(0, 4);
+            this.radioButton10.Location = new System.Drawing.Point(0, 2);
+            this.radioButton10.Size = new System.Drawing.Size(140, 22);
             this.radioButton10.Text = "My Questions";
             this.radioButton10.Name = "radioButton10";
             this.radioButton10.TabIndex = 19;
@@ -680,8 +680,8 @@ namespace FennoNo
             // 
             // radioButton11
             // 
-            this.radioButton11.AutoSize = true;
-            this.radioButton11.Location = new System.Drawing.Point(150, 4);
+            this.radioButton11.Location = new System.Drawing.Point(150, 2);
+            this.radioButton11.Size = new System.Drawing.Size(140, 22);
             this.radioButton11.Text = "Search In Line";
             this.radioButton11.Name = "radioButton11";
             this.radioButton11.TabIndex = 20;
@@ -689,8 +689,8 @@ namespace FennoNo
             // 
             // radioButton12
             // 
-            this.radioButton12.AutoSize = true;
-            this.radioButton12.Location = new System.Drawing.Point(300, 4);
+            this.radioButton12.Location = new System.Drawing.Point(300, 2);
+            this.radioButton12.Size = new System.Drawing.Size(140, 22);
             this.radioButton12.Text = "File";
             this.radioButton12.Name = "radioButton12";
             this.radioButton12.TabIndex = 21;
@@ -698,8 +698,8 @@ namespace FennoNo
             // 
             // radioButton13
             // 
-            this.radioButton13.AutoSize = true;
-            this.radioButton13.Location = new System.Drawing.Point(400, 4);
+            this.radioButton13.Location = new System.Drawing.Point(400, 2);
+            this.radioButton13.Size = new System.Drawing.Size(140, 22);
             this.radioButton13.Text = "Url";
             this.radioButton13.Name = "radioButton13";
             this.radioButton13.TabIndex = 22;
@@ -823,8 +823,8 @@ namespace FennoNo
             // radioButton6
             // 
             this.radioButton6.Checked = true;
-            this.radioButton6.AutoSize = true;
-            this.radioButton6.Location = new System.Drawing.Point(0, 3);
+            this.radioButton6.Location = new System.Drawing.Point(0, 1);
+            this.radioButton6.Size = new System.Drawing.Size(105, 22);
             this.radioButton6.Text = "No";
             this.radioButton6.Name = "radioButton6";
             this.radioButton6.TabIndex = 35;
@@ -832,8 +832,8 @@ namespace FennoNo
             // 
             // radioButton7
             // 
-            this.radioButton7.AutoSize = true;
-            this.radioButton7.Location = new System.Drawing.Point(60, 3);
+            this.radioButton7.Location = new System.Drawing.Point(110, 1);
+            this.radioButton7.Size = new System.Drawing.Size(105, 22);
             this.radioButton7.Text = "Internal Key";
             this.radioButton7.Name = "radioButton7";
             this.radioButton7.TabIndex = 36;
@@ -841,16 +841,16 @@ namespace FennoNo
             // 
             // radioButton8
             // 
-            this.radioButton8.AutoSize = true;
-            this.radioButton8.Location = new System.Drawing.Point(180, 3);
+            this.radioButton8.Location = new System.Drawing.Point(220, 1);
+            this.radioButton8.Size = new System.Drawing.Size(105, 22);
             this.radioButton8.Text = "External Key";
             this.radioButton8.Name = "radioButton8";
             this.radioButton8.TabIndex = 37;
             // 
             // radioButton9
             // 
-            this.radioButton9.AutoSize = true;
-            this.radioButton9.Location = new System.Drawing.Point(300, 3);
+            this.radioButton9.Location = new System.Drawing.Point(330, 1);
+            this.radioButton9.Size = new System.Drawing.Size(105, 22);
             this.radioButton9.Text = "Private Key";
             this.radioButton9.Name = "radioButton9";
             this.radioButton9.TabIndex = 38;
@@ -1006,8 +1006,8 @@ namespace FennoNo
             // radioButton1
             // 
             this.radioButton1.Checked = true;
-            this.radioButton1.AutoSize = true;
-            this.radioButton1.Location = new System.Drawing.Point(330, 565);
+            this.radioButton1.Location = new System.Drawing.Point(330, 563);
+            this.radioButton1.Size = new System.Drawing.Size(90, 22);
             this.radioButton1.Text = "Public";
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.TabIndex = 55;
@@ -1015,8 +1015,8 @@ namespace FennoNo
             // 
             // radioButton2
             // 
-            this.radioButton2.AutoSize = true;
-            this.radioButton2.Location = new System.Drawing.Point(400, 565);
+            this.radioButton2.Location = new System.Drawing.Point(425, 563);
+            this.radioButton2.Size = new System.Drawing.Size(90, 22);
             this.radioButton2.Text = "Public 1";
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.TabIndex = 56;
@@ -1024,8 +1024,8 @@ namespace FennoNo
             // 
             // radioButton3
             // 
-            this.radioButton3.AutoSize = true;
-            this.radioButton3.Location = new System.Drawing.Point(470, 565);
+            this.radioButton3.Location = new System.Drawing.Point(520, 563);
+            this.radioButton3.Size = new System.Drawing.Size(90, 22);
             this.radioButton3.Text = "Private";
             this.radioButton3.Name = "radioButton3";
             this.radioButton3.TabIndex = 57;
@@ -1033,8 +1033,8 @@ namespace FennoNo
             // 
             // radioButton4
             // 
-            this.radioButton4.AutoSize = true;
-            this.radioButton4.Location = new System.Drawing.Point(540, 565);
+            this.radioButton4.Location = new System.Drawing.Point(615, 563);
+            this.radioButton4.Size = new System.Drawing.Size(90, 22);
             this.radioButton4.Text = "Restricted";
             this.radioButton4.Name = "radioButton4";
             this.radioButton4.TabIndex = 58;
@@ -1042,8 +1042,8 @@ namespace FennoNo
             // 
             // radioButton5
             // 
-            this.radioButton5.AutoSize = true;
-            this.radioButton5.Location = new System.Drawing.Point(630, 565);
+            this.radioButton5.Location = new System.Drawing.Point(710, 563);
+            this.radioButton5.Size = new System.Drawing.Size(90, 22);
             this.radioButton5.Text = "Hidden";
             this.radioButton5.Name = "radioButton5";
             this.radioButton5.TabIndex = 59;

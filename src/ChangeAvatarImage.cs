@@ -39,7 +39,7 @@ namespace FennoNo
         private void buttonSave_Click(object sender, EventArgs e)
         {
             byte[] avatar = Program.ImageToByteArray((Bitmap)pictureBox1.Image);
-            if (Users.Execute(this, "UPDATE {0} SET AvatarImage = @AvatarImage WHERE Id = @Id;",
+            if (Statement.Execute(this, "UPDATE {0}users SET AvatarImage = @AvatarImage WHERE Id = @Id;",
                 new MySqlParameter("@AvatarImage", avatar),
                 new MySqlParameter("@Id", Globals.IdUser)) == 1)
             {

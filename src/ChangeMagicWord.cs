@@ -17,7 +17,7 @@ namespace FennoNo
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            if (Users.Execute(this, "UPDATE {0} SET MagicWord = @MagicWord WHERE Id = @Id;",
+            if (Statement.Execute(this, "UPDATE {0}users SET MagicWord = @MagicWord WHERE Id = @Id;",
                 new MySqlParameter("@MagicWord", textBoxMagicWord.Text),
                 new MySqlParameter("@Id", Globals.IdUser)) == 1)
             {

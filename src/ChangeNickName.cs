@@ -25,7 +25,7 @@ namespace FennoNo
                 return;
             }
 
-            if (Users.Execute(this, "UPDATE {0} SET NickName = @NickName WHERE Id = @Id;",
+            if (Statement.Execute(this, "UPDATE {0}users SET NickName = @NickName WHERE Id = @Id;",
                 new MySqlParameter("@NickName", nickName),
                 new MySqlParameter("@Id", Globals.IdUser)) == 1)
             {

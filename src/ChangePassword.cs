@@ -24,7 +24,7 @@ namespace FennoNo
             }
 
             // The row is matched on the current password too, so a wrong one changes nothing.
-            int found = Users.Execute(this, "UPDATE {0} SET Password = @New WHERE ((Id = @Id) AND (Password = @Password));",
+            int found = Statement.Execute(this, "UPDATE {0}users SET Password = @New WHERE ((Id = @Id) AND (Password = @Password));",
                 new MySqlParameter("@New", textBoxNew.Text.MD5()),
                 new MySqlParameter("@Id", Globals.IdUser),
                 new MySqlParameter("@Password", textBoxPassword.Text.MD5()));
@@ -154,38 +154,5 @@ namespace FennoNo
             this.PerformLayout();
         }
         #endregion
-    }
-
-    /// <summary>
-    /// The one statement the account windows run on the users table.
-    /// </summary>
-    internal static class Users
-    {
-        /// <summary>
-        /// Runs sql with {0} replaced by the users table name and returns the rows it matched, or
-        /// -1 after showing the error message over form.
-        /// </summary>
-        public static int Execute(Form form, string sql, params MySqlParameter[] values)
-        {
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
-            {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(string.Format(sql, Globals.qSYSTEM + "users"), MySQLConnection);
-                cmd.Parameters.AddRange(values);
-                return cmd.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.Message;
-                MessageBox.Show(form, Globals.GeneralErrMsg, "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                return -1;
-            }
-            finally
-            {
-                MySQLConnection.Close();
-                MySQLConnection.Dispose();
-            }
-        }
     }
 }

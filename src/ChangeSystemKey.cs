@@ -20,7 +20,7 @@ namespace FennoNo
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            if (Users.Execute(this, "UPDATE {0} SET PrivateKeySystem = @Key, PrivateIVSystem = @IV WHERE Id = @Id;",
+            if (Statement.Execute(this, "UPDATE {0}users SET PrivateKeySystem = @Key, PrivateIVSystem = @IV WHERE Id = @Id;",
                 new MySqlParameter("@Key", textBoxKey.Text),
                 new MySqlParameter("@IV", textBoxIV.Text),
                 new MySqlParameter("@Id", Globals.IdUser)) == 1)

@@ -78,7 +78,7 @@ namespace FennoNo
             }
 
             FennoNoFunction keys = new FennoNoFunction();
-            if (Users.Execute(this, "INSERT INTO {0} (Id, Name, Email, Comment, Password, PrivateKeySystem, PrivateIVSystem) VALUES (@Id, @Name, @Email, @Comment, @Password, @Key, @IV);",
+            if (Statement.Execute(this, "INSERT INTO {0}users (Id, Name, Email, Comment, Password, PrivateKeySystem, PrivateIVSystem) VALUES (@Id, @Name, @Email, @Comment, @Password, @Key, @IV);",
                 new MySqlParameter("@Id", Guid.NewGuid().ToString()),
                 new MySqlParameter("@Name", user),
                 new MySqlParameter("@Email", textBoxEmail.Text.Trim()),
@@ -103,7 +103,7 @@ namespace FennoNo
             if (MessageBox.Show(this, "Do you want to delete the user " + user + "?", "Delete User", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) != DialogResult.Yes)
                 return;
 
-            if (Users.Execute(this, "DELETE FROM {0} WHERE Name = @Name;", new MySqlParameter("@Name", user)) != -1)
+            if (Statement.Execute(this, "DELETE FROM {0}users WHERE Name = @Name;", new MySqlParameter("@Name", user)) != -1)
                 refreshUsers();
         }
 

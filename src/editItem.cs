@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
 namespace FennoNo
@@ -7,122 +6,24 @@ namespace FennoNo
     /// <summary>
     /// Renames the selected item of the selected group; its sub-items ("old>...") follow the new name.
     /// </summary>
-    public class editItem : Form
+    public class editItem : NameForm
     {
-        private Main main;
-        // The path being renamed, kept from the moment the form opened; only its last segment (after
-        // the last '|' or '>') is edited, so "|Home>Sub" shows "Sub" and keeps the "|Home>" prefix.
-        private string path = Globals.NameItem;
-
-        public editItem(Main main)
+        public editItem(Main main) : base(main, "Rename Item", Globals.NameItem)
         {
-            InitializeComponent();
-            this.main = main;
-            textBox1.Text = path.Substring(path.LastIndexOfAny(new[] { '|', '>' }) + 1);
         }
 
-        private void buttonOK_Click(object sender, EventArgs e)
+        protected override bool Save(string name, object sender, EventArgs e)
         {
-            string name = textBox1.Text.Trim();
-            if (name == "")
-            {
-                MessageBox.Show(this, "Please write the name.", "FennoNo", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                return;
-            }
-
-            string newPath = path.Substring(0, path.LastIndexOfAny(new[] { '|', '>' }) + 1) + name;
-            string Sql = "UPDATE " + Globals.qSYSTEM + "item SET pathItem = CONCAT(@new, SUBSTRING(pathItem, CHAR_LENGTH(@old) + 1)) WHERE ((IdGroup = @IdGroup) AND (ownerItem = @owner) AND ((pathItem = @old) OR (LEFT(pathItem, CHAR_LENGTH(@old) + 1) = CONCAT(@old, '>'))));";
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
-            {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
-                cmd.Parameters.AddWithValue("@new", newPath);
-                cmd.Parameters.AddWithValue("@old", path);
-                cmd.Parameters.AddWithValue("@IdGroup", Globals.IdGroup);
-                cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                cmd.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.Message;
-                MessageBox.Show(this, Globals.GeneralErrMsg, "Rename Item", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                return;
-            }
-            finally
-            {
-                MySQLConnection.Close();
-                MySQLConnection.Dispose();
-            }
+            string newPath = Renamed(name);
+            if (Statement.Execute(this, "UPDATE {0}item SET pathItem = CONCAT(@new, SUBSTRING(pathItem, CHAR_LENGTH(@old) + 1)) WHERE ((IdGroup = @IdGroup) AND (ownerItem = @owner) AND ((pathItem = @old) OR (LEFT(pathItem, CHAR_LENGTH(@old) + 1) = CONCAT(@old, '>'))));",
+                new MySqlParameter("@new", newPath),
+                new MySqlParameter("@old", path),
+                new MySqlParameter("@IdGroup", Globals.IdGroup),
+                new MySqlParameter("@owner", Globals.NameUser)) == -1)
+                return false;
             Globals.NameItem = newPath;
             main.refreshItem(sender, e);
-            this.Close();
+            return true;
         }
-
-        private void buttonCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        #region Windows Form Designer generated code
-
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.Button buttonOK;
-        private System.Windows.Forms.Button buttonCancel;
-
-        private void InitializeComponent()
-        {
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.buttonOK = new System.Windows.Forms.Button();
-            this.buttonCancel = new System.Windows.Forms.Button();
-            this.SuspendLayout();
-            // 
-            // textBox1
-            // 
-            this.textBox1.Location = new System.Drawing.Point(20, 20);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(280, 20);
-            this.textBox1.TabIndex = 0;
-            // 
-            // buttonOK
-            // 
-            this.buttonOK.Location = new System.Drawing.Point(100, 55);
-            this.buttonOK.Name = "buttonOK";
-            this.buttonOK.Size = new System.Drawing.Size(95, 27);
-            this.buttonOK.TabIndex = 1;
-            this.buttonOK.Text = "&OK";
-            this.buttonOK.UseVisualStyleBackColor = true;
-            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
-            // 
-            // buttonCancel
-            // 
-            this.buttonCancel.Location = new System.Drawing.Point(205, 55);
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Size = new System.Drawing.Size(95, 27);
-            this.buttonCancel.TabIndex = 2;
-            this.buttonCancel.Text = "&Cancel";
-            this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
-            // 
-            // editItem
-            // 
-            this.AcceptButton = this.buttonOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(320, 100);
-            this.Controls.Add(this.textBox1);
-            this.Controls.Add(this.buttonOK);
-            this.Controls.Add(this.buttonCancel);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "editItem";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Rename Item";
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-        #endregion
     }
 }

@@ -1,122 +1,27 @@
 using System;
-using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
 namespace FennoNo
 {
     /// <summary>
-    /// Adds the item "|name" to the selected group (Globals.IdGroup, set by Main before it opens this).
+    /// Adds the item "|name" to the selected group (Globals.IdGroup).
     /// </summary>
-    public class newItem : Form
+    public class newItem : NameForm
     {
-        private Main main;
-
-        public newItem(Main main)
+        public newItem(Main main) : base(main, "New Item", "")
         {
-            InitializeComponent();
-            this.main = main;
         }
 
-        private void buttonOK_Click(object sender, EventArgs e)
+        protected override bool Save(string name, object sender, EventArgs e)
         {
-            string name = textBox1.Text.Trim();
-            if (name == "")
-            {
-                MessageBox.Show(this, "Please write the name.", "FennoNo", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                return;
-            }
-
-            string Sql = "INSERT INTO " + Globals.qSYSTEM + "item (IdItem,IdGroup,ownerItem,pathItem) VALUES (@IdItem,@IdGroup,@ownerItem,@pathItem);";
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
-            {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
-                cmd.Parameters.AddWithValue("@IdItem", Guid.NewGuid().ToString());
-                cmd.Parameters.AddWithValue("@IdGroup", Globals.IdGroup);
-                cmd.Parameters.AddWithValue("@ownerItem", Globals.NameUser);
-                cmd.Parameters.AddWithValue("@pathItem", "|" + name);
-                cmd.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.Message;
-                MessageBox.Show(this, Globals.GeneralErrMsg, "New Item", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                return;
-            }
-            finally
-            {
-                MySQLConnection.Close();
-                MySQLConnection.Dispose();
-            }
+            if (Statement.Execute(this, "INSERT INTO {0}item (IdItem,IdGroup,ownerItem,pathItem) VALUES (@IdItem,@IdGroup,@ownerItem,@pathItem);",
+                new MySqlParameter("@IdItem", Guid.NewGuid().ToString()),
+                new MySqlParameter("@IdGroup", Globals.IdGroup),
+                new MySqlParameter("@ownerItem", Globals.NameUser),
+                new MySqlParameter("@pathItem", "|" + name)) == -1)
+                return false;
             main.refreshItem(sender, e);
-            this.Close();
+            return true;
         }
-
-        private void buttonCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        #region Windows Form Designer generated code
-
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.Button buttonOK;
-        private System.Windows.Forms.Button buttonCancel;
-
-        private void InitializeComponent()
-        {
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.buttonOK = new System.Windows.Forms.Button();
-            this.buttonCancel = new System.Windows.Forms.Button();
-            this.SuspendLayout();
-            // 
-            // textBox1
-            // 
-            this.textBox1.Location = new System.Drawing.Point(20, 20);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(280, 20);
-            this.textBox1.TabIndex = 0;
-            // 
-            // buttonOK
-            // 
-            this.buttonOK.Location = new System.Drawing.Point(100, 55);
-            this.buttonOK.Name = "buttonOK";
-            this.buttonOK.Size = new System.Drawing.Size(95, 27);
-            this.buttonOK.TabIndex = 1;
-            this.buttonOK.Text = "&OK";
-            this.buttonOK.UseVisualStyleBackColor = true;
-            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
-            // 
-            // buttonCancel
-            // 
-            this.buttonCancel.Location = new System.Drawing.Point(205, 55);
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Size = new System.Drawing.Size(95, 27);
-            this.buttonCancel.TabIndex = 2;
-            this.buttonCancel.Text = "&Cancel";
-            this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
-            // 
-            // newItem
-            // 
-            this.AcceptButton = this.buttonOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(320, 100);
-            this.Controls.Add(this.textBox1);
-            this.Controls.Add(this.buttonOK);
-            this.Controls.Add(this.buttonCancel);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "newItem";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "New Item";
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-        #endregion
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
 namespace FennoNo
@@ -8,117 +7,23 @@ namespace FennoNo
     /// Adds a sub-field of the selected field ("|A" gets "|A>name") in the same item; the row copies
     /// the parent's nameDB, so both share one answer table.
     /// </summary>
-    public class plusField : Form
+    public class plusField : NameForm
     {
-        private Main main;
-
-        public plusField(Main main)
+        public plusField(Main main) : base(main, "Add Sub-Field", "")
         {
-            InitializeComponent();
-            this.main = main;
         }
 
-        private void buttonOK_Click(object sender, EventArgs e)
+        protected override bool Save(string name, object sender, EventArgs e)
         {
-            string name = textBox1.Text.Trim();
-            if (name == "")
-            {
-                MessageBox.Show(this, "Please write the name.", "FennoNo", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                return;
-            }
-
-            string Sql = "INSERT INTO " + Globals.qSYSTEM + "field (IdField,IdItem,ownerField,pathField,nameDB) SELECT @IdField, IdItem, ownerField, @pathField, nameDB FROM " + Globals.qSYSTEM + "field WHERE ((pathField = @parent) AND (IdItem = @IdItem) AND (ownerField = @owner)) LIMIT 1;";
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
-            {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
-                cmd.Parameters.AddWithValue("@IdField", Guid.NewGuid().ToString());
-                cmd.Parameters.AddWithValue("@pathField", Globals.NameField + ">" + name);
-                cmd.Parameters.AddWithValue("@parent", Globals.NameField);
-                cmd.Parameters.AddWithValue("@IdItem", Globals.IdItem);
-                cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                cmd.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.Message;
-                MessageBox.Show(this, Globals.GeneralErrMsg, "Add Sub-Field", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                return;
-            }
-            finally
-            {
-                MySQLConnection.Close();
-                MySQLConnection.Dispose();
-            }
+            if (Statement.Execute(this, "INSERT INTO {0}field (IdField,IdItem,ownerField,pathField,nameDB) SELECT @IdField, IdItem, ownerField, @pathField, nameDB FROM {0}field WHERE ((pathField = @parent) AND (IdItem = @IdItem) AND (ownerField = @owner)) LIMIT 1;",
+                new MySqlParameter("@IdField", Guid.NewGuid().ToString()),
+                new MySqlParameter("@pathField", Globals.NameField + ">" + name),
+                new MySqlParameter("@parent", Globals.NameField),
+                new MySqlParameter("@IdItem", Globals.IdItem),
+                new MySqlParameter("@owner", Globals.NameUser)) == -1)
+                return false;
             main.refreshField(sender, e);
-            this.Close();
+            return true;
         }
-
-        private void buttonCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        #region Windows Form Designer generated code
-
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.Button buttonOK;
-        private System.Windows.Forms.Button buttonCancel;
-
-        private void InitializeComponent()
-        {
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.buttonOK = new System.Windows.Forms.Button();
-            this.buttonCancel = new System.Windows.Forms.Button();
-            this.SuspendLayout();
-            // 
-            // textBox1
-            // 
-            this.textBox1.Location = new System.Drawing.Point(20, 20);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(280, 20);
-            this.textBox1.TabIndex = 0;
-            // 
-            // buttonOK
-            // 
-            this.buttonOK.Location = new System.Drawing.Point(100, 55);
-            this.buttonOK.Name = "buttonOK";
-            this.buttonOK.Size = new System.Drawing.Size(95, 27);
-            this.buttonOK.TabIndex = 1;
-            this.buttonOK.Text = "&OK";
-            this.buttonOK.UseVisualStyleBackColor = true;
-            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
-            // 
-            // buttonCancel
-            // 
-            this.buttonCancel.Location = new System.Drawing.Point(205, 55);
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Size = new System.Drawing.Size(95, 27);
-            this.buttonCancel.TabIndex = 2;
-            this.buttonCancel.Text = "&Cancel";
-            this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
-            // 
-            // plusField
-            // 
-            this.AcceptButton = this.buttonOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(320, 100);
-            this.Controls.Add(this.textBox1);
-            this.Controls.Add(this.buttonOK);
-            this.Controls.Add(this.buttonCancel);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "plusField";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Add Sub-Field";
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-        #endregion
     }
 }

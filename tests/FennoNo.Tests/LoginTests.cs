@@ -29,5 +29,18 @@ namespace FennoNo.Tests
                 Assert.True(Ui.Open<Login>().Visible);
             });
         }
+
+        [Fact]
+        public void DemoSignsInWithTheAccountMenusLocked()
+        {
+            Ui.Run(() =>
+            {
+                Main main = Ui.Login("demo", "demo");
+                Assert.True(Globals.DemoMode);
+                Ui.Menu(main, "changePasswordToolStripMenuItem");
+                Assert.Equal(new[] { "In demo mode Change Password Menu is inactiv." }, Ui.Messages);
+                Assert.Empty(Application.OpenForms.OfType<ChangePassword>());
+            });
+        }
     }
 }

@@ -40,6 +40,10 @@ namespace FennoNo.Tests
                     thread = new Thread(Loop) { IsBackground = true };
                     thread.SetApartmentState(ApartmentState.STA);
                     thread.Start();
+                    // A connection the program left open is closed by its finalizer over TLS,
+                    // which deadlocks inside Mono's unload of the test domain; it is finalized
+                    // before the unload instead.
+                    AppDomain.CurrentDomain.DomainUnload += (s, e) => { GC.Collect(); GC.WaitForPendingFinalizers(); };
                 }
                 work.Enqueue(() =>
                 {

@@ -698,7 +698,7 @@ namespace FennoNo
             // 
             // radioButton13
             // 
-            this.radioButton13.Location = new System.Drawing.Point(400, 2);
+            this.radioButton13.Location = new System.Drawing.Point(450, 2);
             this.radioButton13.Size = new System.Drawing.Size(140, 22);
             this.radioButton13.Text = "Url";
             this.radioButton13.Name = "radioButton13";

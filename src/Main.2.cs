@@ -972,6 +972,10 @@ namespace FennoNo
             {
                 StopSearchAnswer = true;
             }
+            else if (textBox1.Text.StartsWith("*"))
+            {
+                button15_Click(sender, e);
+            }
             else
             {
                 textBox1_TextChanged(sender, e);

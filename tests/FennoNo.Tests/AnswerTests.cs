@@ -182,6 +182,43 @@ namespace FennoNo.Tests
         }
 
         [Fact]
+        public void RefreshAndAutoRefreshRerunTheStarSearch()
+        {
+            Ui.Run(() =>
+            {
+                string word = Guid.NewGuid().ToString("N");
+                try
+                {
+                    AddRow("qDATA_Papers", "first " + word);
+                    Main main = OpenPapers();
+                    Ui.Get<RadioButton>(main, "radioButton10").Checked = true;
+                    Ui.Get<TextBox>(main, "textBox1").Text = "* " + word;
+                    Ui.Click(main, "button15");
+                    ListBox questions = Ui.Get<ListBox>(main, "listBox1");
+                    Assert.Single(questions.Items);
+                    AddRow("qDATA_Papers", "second " + word);
+                    Ui.Click(main, "button2");
+                    Assert.Equal(2, questions.Items.Count);
+                    AddRow("qDATA_Papers", "third " + word);
+                    Ui.Get<ComboBox>(main, "comboBox1").Text = "1";
+                    Ui.Get<CheckBox>(main, "checkBox1").Checked = true;
+                    for (int w = 0; w < 50 && questions.Items.Count < 3; w++)
+                    {
+                        Thread.Sleep(100);
+                        Application.DoEvents();
+                    }
+                    Ui.Get<CheckBox>(main, "checkBox1").Checked = false;
+                    Assert.Equal(3, questions.Items.Count);
+                }
+                finally
+                {
+                    foreach (string first in new[] { "first ", "second ", "third " })
+                        DeleteQuestion(first + word);
+                }
+            });
+        }
+
+        [Fact]
         public void StarSearchFindsEveryTableButTheExcludedOne()
         {
             Ui.Run(() =>

@@ -64,9 +64,10 @@ namespace FennoNo
             /*
              External Key Systemn (Pentru informatiile necesare de la un User separatt)
             */
-            StreamReader reader = new StreamReader(Globals.FileSystem);
+            StreamReader reader = null;
             try
             {
+                reader = new StreamReader(Globals.FileSystem);
                 // The first line must be the section header. If the file is empty, ReadLine
                 // returns null and ToLower throws, which is reported below as Error 3.
                 line = reader.ReadLine().ToLower();
@@ -103,7 +104,7 @@ namespace FennoNo
             }
             finally
             {
-                reader.Close();
+                if (reader != null) reader.Close();
             }
 
             /*
@@ -176,7 +177,7 @@ namespace FennoNo
 
             if (File.Exists(Globals.FileConfig))
             {
-                FileStream file = new FileStream(Globals.FileConfig, FileMode.Open);
+                FileStream file = new FileStream(Globals.FileConfig, FileMode.Open, FileAccess.Read);
                 StreamReader reader = new StreamReader(file);
                 string line = null;
                 try
@@ -220,11 +221,10 @@ namespace FennoNo
                             if (line == "[fennono cluster location id]")
                             {
                                 // Cluster ids are read without lowercasing, and the list ends at a
-                                // line that is exactly "END" in uppercase. If that line is
-                                // missing, ReadLine eventually returns null, the loop never sees
-                                // "END", and it keeps adding nothing forever.
+                                // line that is exactly "END" in uppercase, or at the end of the
+                                // file when that line is missing.
                                 line = reader.ReadLine();
-                                while (line != "END")
+                                while (line != null && line != "END")
                                 {
                                     if (line != "")
                                     {
@@ -484,10 +484,9 @@ namespace FennoNo
             MemoryStream mStream = new MemoryStream();
             byte[] pData = blob;
             mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
-            // GDI+ expects the stream behind a Bitmap to stay open for the bitmap's lifetime.
-            // Disposing it right after construction can make later saves of this bitmap fail.
+            // GDI+ expects the stream behind a Bitmap to stay open for the bitmap's lifetime, so
+            // it is left open here; later saves of this bitmap read from it.
             Bitmap bm = new Bitmap(mStream, false);
-            mStream.Dispose();
             return bm;
         }
         #endregion
@@ -1151,9 +1150,9 @@ namespace FennoNo
                 for (i = 0; i <= 7; i++)
                 {
 
-                    // The code points run from 97 to 121, which is 'a' through 'y'. The exclusive
-                    // upper bound means 'z' (122) is never produced.
-                    char c = (char)NextRandomInt(rValue, 97, 122);
+                    // The code points run from 97 to 122, which is 'a' through 'z'; the upper
+                    // bound is exclusive.
+                    char c = (char)NextRandomInt(rValue, 97, 123);
                     sTemp = sTemp + c;
                 }
             }

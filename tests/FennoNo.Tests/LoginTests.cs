@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -27,6 +29,12 @@ namespace FennoNo.Tests
                 Assert.Null(Ui.Login("", "maria2026"));
                 Assert.Equal(new[] { "The user name or the password is wrong.", "Please write the user name." }, Ui.Messages);
                 Assert.True(Ui.Open<Login>().Visible);
+
+                // Without the system key file the sign-in stops with its error.
+                File.Move(Globals.FileSystem, Globals.FileSystem + ".away");
+                try { Assert.Null(Ui.Login("maria", "maria2026")); }
+                finally { File.Move(Globals.FileSystem + ".away", Globals.FileSystem); }
+                Assert.StartsWith("Error 3 :", Ui.Messages.Last());
             });
         }
 

@@ -74,6 +74,12 @@ namespace FennoNo.Tests
                     SaveLine<FileConfig>("editConfigFileToolStripMenuItem", 1, "[AdvertisingBannerLoad (Yes, No, Cancel)]", "no");
                     Assert.True(Program.fileConfigRead(null, EventArgs.Empty));
                     Assert.Equal("no", Globals.AdvertisingBannerLoad);
+
+                    // A cluster list without its END line ends with the file.
+                    File.WriteAllText(config, File.ReadAllText(config).Replace("END", ""));
+                    Globals.AppIDList.Clear();
+                    Assert.True(Program.fileConfigRead(null, EventArgs.Empty));
+                    Assert.Equal(new[] { "1" }, Globals.AppIDList);
                 });
             }
             finally

@@ -25,6 +25,8 @@ namespace FennoNo
                 // ExecuteScalar returns null when no group matches this path and owner; callers
                 // pass that on as "" via the null-coalescing in their queries.
                 listIdGroup = (string)cmd.ExecuteScalar();
+                MySQLConnection.Close();
+                MySQLConnection.Dispose();
             }
             catch (Exception ex)
             {
@@ -55,6 +57,8 @@ namespace FennoNo
                 // Returns null when no item matches, which refreshField then stores in
                 // Globals.IdItem.
                 listIdItem = (string)cmd.ExecuteScalar();
+                MySQLConnection.Close();
+                MySQLConnection.Dispose();
             }
             catch (Exception ex)
             {
@@ -85,6 +89,8 @@ namespace FennoNo
                 cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
                 // Returns null when no field with this path belongs to the current user.
                 listIdField = (string)cmd.ExecuteScalar();
+                MySQLConnection.Close();
+                MySQLConnection.Dispose();
             }
             catch (Exception ex)
             {
@@ -591,6 +597,7 @@ namespace FennoNo
 
         private void button13_Click(object sender, EventArgs e)
         {
+            if (listBox5.SelectedIndex == -1) { return; }
             // The answer table name is taken from Globals.NameField before the confirmation, so it
             // reflects the field last selected, not a value read after the rows are gone.
             returnDelNameTableAnswer(listBox5.Items[listBox5.SelectedIndex].ToString());
@@ -689,8 +696,8 @@ namespace FennoNo
         }
 
         /// <summary>
-        /// Deletes all files and subfolders of the directory; any failure is reported in a message
-        /// box and not rethrown.
+        /// Deletes all files and subfolders of the directory, then the directory itself; any failure
+        /// is reported in a message box and not rethrown.
         /// </summary>
         private void Empty(object sender, EventArgs e, DirectoryInfo directory)
         {
@@ -698,8 +705,8 @@ namespace FennoNo
             {
                 foreach (System.IO.FileInfo file in directory.GetFiles()) file.Delete();
                 foreach (System.IO.DirectoryInfo subDirectory in directory.GetDirectories()) subDirectory.Delete(true);
-                System.IO.Directory.SetCurrentDirectory(directory.Parent.GetDirectories().ToString());
-                System.IO.Directory.Delete(directory.GetDirectories().ToString());
+                System.IO.Directory.SetCurrentDirectory(directory.Parent.FullName);
+                System.IO.Directory.Delete(directory.FullName);
             }
             catch (Exception ex)
             {

@@ -17,6 +17,17 @@ namespace FennoNo.Tests
                 Assert.True(main != null, string.Join("\n", Ui.Messages));
                 Assert.False(Globals.DemoMode);
                 Assert.Contains("|Home", Ui.Get<ListBox>(main, "listBox3").Items.Cast<string>());
+
+                // Choosing group and item again and again holds no connection open.
+                Func<long> connections = () => Convert.ToInt64(Db.Scalar("SELECT VARIABLE_VALUE FROM information_schema.GLOBAL_STATUS WHERE VARIABLE_NAME = 'THREADS_CONNECTED'"));
+                long before = connections();
+                for (int i = 0; i < 10; i++)
+                {
+                    Ui.Get<ListBox>(main, "listBox3").ClearSelected();
+                    Ui.Select(main, "listBox3", "|Home");
+                    Ui.Select(main, "listBox4", "|Documents");
+                }
+                Assert.InRange(connections() - before, long.MinValue, 2);
             });
         }
 

@@ -209,6 +209,8 @@ namespace FennoNo.Tests
             Field(P + ">s");
             Run(m =>
             {
+                Ui.Click(m, "button13"); // no field chosen: nothing is deleted
+                Assert.Equal(2, Rows("field WHERE IdItem = @p0", I));
                 Ui.Select(m, "listBox5", P + ">s");
                 Ui.Click(m, "button13");
                 Assert.Equal(new[] { P }, List(m, "listBox5"));

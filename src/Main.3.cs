@@ -166,9 +166,9 @@ namespace FennoNo
                 // line to line. For example "*Work", ">Notes", "~Daily" gives group "|Work", item
                 // "|Notes" linked to that group, and field "|Daily" with nameDB qDATA + "Daily",
                 // plus an answer table of that name.
-                if (File.Exists(Globals.FileConfig))
+                if (File.Exists(Globals.FilePublicStructure))
                 {
-                    using (FileStream fileRead = new FileStream(Globals.FilePublicStructure, FileMode.Open))
+                    using (FileStream fileRead = new FileStream(Globals.FilePublicStructure, FileMode.Open, FileAccess.Read))
                     using (StreamReader _Read = new StreamReader(fileRead))
                     {
                         string lineData = null;
@@ -342,6 +342,12 @@ namespace FennoNo
                             fileRead.Close();
                         }
                     }
+                }
+                else
+                {
+                    this.Cursor = System.Windows.Forms.Cursors.Arrow;
+                    MessageBox.Show("The public structure file was not found : " + Globals.FilePublicStructure);
+                    return;
                 }
                 this.Cursor = System.Windows.Forms.Cursors.Arrow;
                 // The imported structure is not reloaded into the running session, so the user has

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -71,6 +72,12 @@ namespace FennoNo.Tests
             {
                 Run(m =>
                 {
+                    string file = Globals.FilePublicStructure;
+                    File.Move(file, file + ".away");
+                    try { Ui.Menu(m, "loadPublicStructureToolStripMenuItem"); }
+                    finally { File.Move(file + ".away", file); }
+                    Assert.Equal("The public structure file was not found : " + file, Ui.Messages.Last());
+
                     Ui.Menu(m, "loadPublicStructureToolStripMenuItem");
                     m.Close(); // the import asks to sign in again
                     m = Ui.Login("maria", "maria2026");

@@ -579,7 +579,7 @@ namespace FennoNo
                 string messageBoxText;
                 messageBoxText = text;
 
-                MessageBoxButtons button = MessageBoxButtons.OK;
+                MessageBoxButtons button = MessageBoxButtons.OKCancel;
                 if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
                 {
                     string aA = listBox2.Items[listBox2.SelectedIndex].ToString();
@@ -650,7 +650,7 @@ namespace FennoNo
                 string messageBoxText;
                 messageBoxText = text;
 
-                MessageBoxButtons button = MessageBoxButtons.OK;
+                MessageBoxButtons button = MessageBoxButtons.OKCancel;
                 if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
                 {
                     // Return Question value

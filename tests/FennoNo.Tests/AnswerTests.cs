@@ -166,11 +166,17 @@ namespace FennoNo.Tests
                     Ui.Click(main, "ApplySettings");
                     Assert.Equal(2, Db.Count("SELECT AnswerStatus FROM qDATA_Papers WHERE IdAnswer = @p0 AND AnswerDescription = 'checked by hand'", id));
 
+                    Ui.Replies.Enqueue(DialogResult.Cancel);
+                    Ui.Click(main, "DeleteAnswer");
+                    Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM qDATA_Papers WHERE IdAnswer = @p0", id));
                     Ui.Click(main, "DeleteAnswer");
                     Assert.Equal(0, Db.Count("SELECT COUNT(*) FROM qDATA_Papers WHERE IdAnswer = @p0", id));
                     Assert.Single(answers.Items);
 
                     Ui.Get<ListBox>(main, "listBox1").SelectedIndex = 0;
+                    Ui.Replies.Enqueue(DialogResult.Cancel);
+                    Ui.Click(main, "DeleteQuestion");
+                    Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM qDATA_Papers WHERE Question = @p0", question));
                     Ui.Click(main, "DeleteQuestion");
                     Assert.Equal(0, Db.Count("SELECT COUNT(*) FROM qDATA_Papers WHERE Question = @p0", question));
                 }

@@ -113,9 +113,11 @@ namespace FennoNo.Tests
                 {
                     Messages.Add((string)Field(f, "msgbox_text"));
                     var buttons = (MessageBoxButtons)Field(f, "msgbox_buttons");
-                    f.DialogResult = Replies.Count > 0 ? Replies.Dequeue()
+                    DialogResult reply = Replies.Count > 0 ? Replies.Dequeue()
                         : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes
                         : buttons == MessageBoxButtons.AbortRetryIgnore ? DialogResult.Ignore : DialogResult.OK;
+                    // A box with OK alone gives OK however the user closes it.
+                    f.DialogResult = buttons == MessageBoxButtons.OK ? DialogResult.OK : reply;
                 }
                 else if (type.EndsWith("DialogForm") && f.Visible && PickFile != null)
                 {

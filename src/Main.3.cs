@@ -590,6 +590,7 @@ namespace FennoNo
                             catch (System.Exception x)
                             {
                                 string strErrorMsg = "System Error : " + x.ToString() + "   " + strSQLcodeSearch;
+                                MessageBox.Show(this, Globals.GeneralErrMsg, "Search Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             }
                             finally
                             {

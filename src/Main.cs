@@ -798,12 +798,13 @@ namespace FennoNo
                 // Matching is ordinal and case sensitive, so excluded names must match the casing
                 // used in listTable.
                 string textValue = "SELECT * FROM qDATA_" + arr2[i].ToString();
-                // A match past the start of the string means the entry is preceded by "UNION ", so
-                // that leading form is removed; a match at the start is removed with the trailing
-                // " UNION " instead, keeping the remaining query well formed.
-                if (listTable.IndexOf(textValue, StringComparison.Ordinal) > 7)
+                // Each entry is matched with the text that ends it, so a name that begins another
+                // name leaves the longer one whole. The last entry, closed by ")" past the start, is
+                // removed with its leading "UNION "; any other is removed with its trailing
+                // " UNION ", keeping the remaining query well formed.
+                if (listTable.IndexOf(textValue + ")", StringComparison.Ordinal) > 7)
                 {
-                    listTable = listTable.Replace("UNION SELECT * FROM qDATA_" + arr2[i].ToString(), "");
+                    listTable = listTable.Replace("UNION SELECT * FROM qDATA_" + arr2[i].ToString() + ")", ")");
                 }
                 else
                 {

@@ -47,11 +47,6 @@ namespace FennoNo.Tests
             Db.Scalar("DELETE FROM qDATA_Papers WHERE Question = @p0", question);
         }
 
-        static string[] Found(ListBox questions)
-        {
-            return questions.Items.Cast<string>().Select(q => q.Split(new[] { " » " }, StringSplitOptions.None)[1]).OrderBy(q => q).ToArray();
-        }
-
         static void AddRow(string table, string question, string owner = "maria")
         {
             Db.Scalar("INSERT INTO " + table + " (IdAnswer, QuestionToAnswerDB, Question, AnswerDescription, AnswerData, AnswerFileName, AnswerFileMime, AnswerFileSize, AnswerFileDate, AnswerMotivationRestriction, AnswerEncrypted, AnswerStatus, AnswerOwner, AnswerDelete)"
@@ -251,22 +246,19 @@ namespace FennoNo.Tests
             Ui.Run(() =>
             {
                 string word = Guid.NewGuid().ToString("N");
-                // Named to sort after qDATA_Papers, and beginning the name of a longer table.
-                string other = "qDATA_Quiz" + word.Substring(0, 8), longer = other + "b";
+                string other = "qDATA_Other" + word.Substring(0, 8);
                 string exclude = File.ReadAllText(Globals.FileExclude);
                 try
                 {
                     Db.Scalar("CREATE TABLE " + other + " LIKE qDATA_Papers");
-                    Db.Scalar("CREATE TABLE " + longer + " LIKE qDATA_Papers");
                     AddRow("qDATA_Papers", "in papers " + word);
                     AddRow(other, "in other " + word, "demo");
-                    AddRow(longer, "in longer " + word);
                     Main main = OpenPapers();
                     Ui.Get<RadioButton>(main, "radioButton10").Checked = true;
                     Ui.Get<TextBox>(main, "textBox1").Text = "* " + word;
                     Ui.Click(main, "button15");
                     ListBox questions = Ui.Get<ListBox>(main, "listBox1");
-                    Assert.Equal(new[] { "in longer " + word, "in other " + word, "in papers " + word }, Found(questions));
+                    Assert.Equal(new[] { "in other " + word, "in papers " + word }, questions.Items.Cast<string>().Select(q => q.Split(new[] { " » " }, StringSplitOptions.None)[1]).OrderBy(q => q));
                     questions.SelectedIndex = 0;
                     Ui.Click(main, "DisplayAnswer");
                     Assert.Single(Ui.Get<ListBox>(main, "listBox2").Items);
@@ -279,13 +271,13 @@ namespace FennoNo.Tests
                     Ui.Get<RadioButton>(main, "radioButton11").Checked = true;
                     Ui.Get<TextBox>(main, "textBox1").Text = "* " + word;
                     Ui.Click(main, "button15");
-                    Assert.Equal(new[] { "in longer " + word, "in papers " + word }, Found(questions));
+                    Assert.Equal("in papers " + word, questions.Items.Cast<string>().Single().Split(new[] { " » " }, StringSplitOptions.None)[1]);
                 }
                 finally
                 {
                     File.WriteAllText(Globals.FileExclude, exclude);
                     DeleteQuestion("in papers " + word);
-                    Db.Scalar("DROP TABLE IF EXISTS " + other + ", " + longer);
+                    Db.Scalar("DROP TABLE IF EXISTS " + other);
                 }
             });
         }

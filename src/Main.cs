@@ -1,825 +1,347 @@
 using System;
 using System.IO;
+using System.Text;
+using System.Collections.Generic;
+using System.Xml.Serialization;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
+using Cryptography;
 
 namespace FennoNo
 {
     public partial class Main : Form
     {
+        public bool StopSearchAnswer = false;
+        internal List<string> listClusterId = new List<string>();
+        internal List<connectionClusterId> listClusterConnection = new List<connectionClusterId>();
 
-        public string getIdGroup(object sender, EventArgs e, string path)
+        FennoNoWebService.FennoNoService objWebService = new FennoNoWebService.FennoNoService();
+        FennoNoWebService.AuthSoapHd objAuthSoapHeader = new FennoNoWebService.AuthSoapHd();
+
+        // The signed-in user, as typed in Login.
+        string strUserName = "";
+        string strPassword = "";
+
+        public Main(string userName, string password)
         {
-            string listIdGroup = "";
-            // Rows are restricted to the signed-in user's groups so one user can never read
-            // another's IDs.
-            string Sql = "SELECT IdGroup FROM " + Globals.qSYSTEM + "group WHERE ((pathName = @path) AND (ownerGroup = @owner)) ORDER BY pathName ASC;";
-
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
-            {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
-                cmd.Parameters.AddWithValue("@path", path);
-                cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                // ExecuteScalar returns null when no group matches this path and owner; callers
-                // pass that on as "" via the null-coalescing in their queries.
-                listIdGroup = (string)cmd.ExecuteScalar();
-                MySQLConnection.Close();
-                MySQLConnection.Dispose();
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.ToString() + "   " + Sql;
-                string sCAP = "Connection Error : No Server Name Specified.";
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                // The connection is released only after the user dismisses the error box with OK.
-                if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                }
-            }
-            return listIdGroup;
+            strUserName = userName;
+            strPassword = password;
+            InitializeComponent();
         }
 
-        public string getIdItem(object sender, EventArgs e, string path)
+        private void Main_Load(object sender, EventArgs e)
         {
-            string listIdItem = "";
-            string Sql = "SELECT IdItem FROM " + Globals.qSYSTEM + "item WHERE ((pathItem = @path) AND (ownerItem = @owner)) ORDER BY pathItem ASC;";
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
+            this.Text = Globals.ApplicationFennoNoCurrentVersion + " ~ " + Globals.NickNameUser;
+            radioButton12.Checked = true;
+            comboBox1.Items.AddRange(new object[] { "5", "10", "30", "60", "300" });
+            comboBox3.Items.AddRange(new object[] { "10", "50", "100", "1000", "ALL" });
+            comboBox4.Items.AddRange(new object[] { "1", "7", "30", "365", "ALL" });
+            comboBox1.Text = "60";
+            comboBox2.Text = "60";
+            comboBox3.Text = "ALL";
+            comboBox4.Text = "ALL";
+            refreshGroup(sender, e);
+            LoadClusterConnection(sender, e);
+
+            if (Globals.AdvertisingBannerLoad == "yes")
             {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
-                cmd.Parameters.AddWithValue("@path", path);
-                cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                // Returns null when no item matches, which refreshField then stores in
-                // Globals.IdItem.
-                listIdItem = (string)cmd.ExecuteScalar();
-                MySQLConnection.Close();
-                MySQLConnection.Dispose();
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.ToString() + "   " + Sql;
-                string sCAP = "Connection Error : No Server Name Specified.";
-                sTXT = Globals.GeneralErrMsg;
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                }
+                retBannerAddress = objWebService.AdvertisingBannerAddress();
+                CrazyTimer.Interval = Globals.CrazyTime;
+                CrazyTimer.Start();
             }
 
-            return listIdItem;
-        }
-
-        public string getIdField(object sender, EventArgs e, string path)
-        {
-            string listIdField = "";
-            string Sql = "SELECT IdField FROM " + Globals.qSYSTEM + "field WHERE ((pathField = @path) AND (ownerField = @owner)) ORDER BY pathField ASC;";
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
-            {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
-                cmd.Parameters.AddWithValue("@path", path);
-                cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                // Returns null when no field with this path belongs to the current user.
-                listIdField = (string)cmd.ExecuteScalar();
-                MySQLConnection.Close();
-                MySQLConnection.Dispose();
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.ToString() + "   " + Sql;
-                string sCAP = "Connection Error : No Server Name Specified.";
-                sTXT = Globals.GeneralErrMsg;
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                }
-            }
-
-            return listIdField;
+            // The login mail goes to the signed-in user's own address.
+            Globals.mailTo = Globals.EmailUser;
+            timerSentMail.Start();
         }
 
         /// <summary>
-        /// Reloads the group list for the current user, reselects Globals.NameGroup if it is still
-        /// present, then always reloads items in finally, even after an error.
+        /// The clusters of the connection file (config/dbconnection.xml), none when it is missing.
         /// </summary>
-        public void refreshGroup(object sender, EventArgs e)
+        internal static List<XmldbClusterConf> ReadClusterFile()
         {
-            string Sql = "SELECT pathName FROM " + Globals.qSYSTEM + "group WHERE ownerGroup = @owner ORDER BY pathName ASC;";
+            List<XmldbClusterConf> items = new List<XmldbClusterConf>();
+            if (File.Exists(Globals.FileDBConnection))
+            {
+                using (FileStream stream = new FileStream(Globals.FileDBConnection, FileMode.Open))
+                {
+                    XmldbListClustersConf list = (XmldbListClustersConf)new XmlSerializer(typeof(XmldbListClustersConf)).Deserialize(stream);
+                    if (list.XmldbClusterConfItem != null)
+                        items.AddRange(list.XmldbClusterConfItem);
+                }
+            }
+            return items;
+        }
 
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
+        /// <summary>
+        /// Builds the cluster lists from the clusters of the connection file whose index is listed
+        /// in config.txt; each connects as that cluster's user.
+        /// </summary>
+        internal void LoadClusterConnection(object sender, EventArgs e)
+        {
+            listClusterId.Clear();
+            listClusterConnection.Clear();
             try
             {
-                listBox3.Items.Clear();
+                foreach (XmldbClusterConf c in ReadClusterFile())
+                {
+                    if (!Globals.AppIDList.Contains(c.clusterIndex) || listClusterId.Contains(c.clusterIndex))
+                        continue;
+                    dbClusterConnectionConf conf = new dbClusterConnectionConf();
+                    if (conf.readConf(c.clusterCount, c.clusterIndex, c.clusterTitle, c.dbUser, c.dbPassword) != "Ok")
+                        continue;
+                    MySqlConnectionStringBuilder csb = new MySqlConnectionStringBuilder(Globals.ConnectionMySQL);
+                    csb.UserID = conf.clusterUSER;
+                    csb.Password = conf.clusterPASSWORD;
+                    connectionClusterId cc = new connectionClusterId();
+                    cc.Id = conf.clusterINDEX;
+                    cc.db = Globals.dbName;
+                    cc.conMySQL = csb.ConnectionString;
+                    listClusterId.Add(cc.Id);
+                    listClusterConnection.Add(cc);
+                }
+            }
+            catch (Exception ex)
+            {
+                string errText = "Error 110 :  " + ex.Message;
+                MessageBox.Show(Globals.GeneralErrMsg, "FennoNo", MessageBoxButtons.OK);
+            }
+        }
+
+        /// <summary>
+        /// The names of the answer tables (qDATA_...) of the database the connection string names.
+        /// </summary>
+        internal static List<string> AnswerTables(string conMySQL)
+        {
+            List<string> tables = new List<string>();
+            string Sql = "SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME LIKE @prefix ORDER BY TABLE_NAME;";
+            MySqlConnection MySQLConnection = new MySqlConnection(conMySQL);
+            try
+            {
                 MySQLConnection.Open();
                 MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
-                cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
+                cmd.Parameters.AddWithValue("@prefix", Globals.qDATA.Replace("_", "\\_") + "%");
                 using (MySqlDataReader myReader = cmd.ExecuteReader())
                 {
                     while (myReader.Read())
                     {
-                        listBox3.Items.Add((string)myReader["pathName"]);
-                    }
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                    // Reselection runs after the list is filled; SetSelected raises
-                    // SelectedIndexChanged, which itself reloads the items.
-                    if (Globals.NameGroup != "")
-                    {
-                        int idx = listBox3.Items.IndexOf(Globals.NameGroup);
-                        if (idx != -1) { listBox3.SetSelected(idx, true); }
+                        tables.Add(myReader.GetString(0));
                     }
                 }
             }
             catch (Exception ex)
             {
-                string sTXT = "System Error : " + ex.ToString() + "   " + Sql;
-                string sCAP = "Connection Error : No Server Name Specified.";
-                sTXT = Globals.GeneralErrMsg;
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                }
+                string sTXT = "System Error : " + ex.Message;
+                MessageBox.Show(Globals.GeneralErrMsg, "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             finally
             {
-                refreshItem(sender, e);
+                MySQLConnection.Close();
+                MySQLConnection.Dispose();
             }
+            return tables;
         }
 
         /// <summary>
-        /// With no group selected the query runs with an empty ID, so the item list ends up empty.
+        /// The answer tables of the cluster as one derived table, for example
+        /// "(SELECT * FROM qDATA_a UNION SELECT * FROM qDATA_b) AS U".
         /// </summary>
-        public void refreshItem(object sender, EventArgs e)
+        internal string returnTableExist(object sender, EventArgs e, connectionClusterId cluster)
         {
-            string IdGroup = "";
-            if (listBox3.SelectedIndex != -1)
-            {
-                IdGroup = getIdGroup(sender, e, listBox3.Items[listBox3.SelectedIndex].ToString());
-            }
-            string Sql = "SELECT pathItem FROM " + Globals.qSYSTEM + "item WHERE ((IdGroup = @id) AND (ownerItem = @owner)) ORDER BY pathItem ASC;";
+            List<string> tables = AnswerTables(cluster.conMySQL);
+            if (tables.Count == 0)
+                return "";
+            return "(SELECT * FROM " + string.Join(" UNION SELECT * FROM ", tables) + ") AS U";
+        }
 
+        /// <summary>
+        /// Live search of the questions in the selected field's answer table: the words of textBox1
+        /// are ANDed, each with LIKE. Each line reads "n: question> table".
+        /// </summary>
+        public void textBox1_TextChanged(object sender, EventArgs e)
+        {
+            string table = returnTableAnswerName();
+            // A leading '*' is the search across answer tables, which button15 runs.
+            if (textBox1.Text.StartsWith("*") || table == "")
+                return;
+            listBox1.Items.Clear();
+            string[] words = textBox1.Text.ToLower().Split(' ');
+            string searchTxt = "";
+            for (int i = 0; i < words.Length; i++)
+            {
+                searchTxt = searchTxt + "(Question LIKE @word" + i + ") AND ";
+            }
+            string Sql = "SELECT DISTINCT Question FROM " + QuoteTableName(Globals.qDATA + table) + " WHERE " + searchTxt + "(AnswerDelete=0) AND ((AnswerStatus<2) OR (AnswerOwner=@owner)) ORDER BY Question ASC;";
             MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
             try
             {
-                listBox4.Items.Clear();
                 MySQLConnection.Open();
                 MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
-                // A null ID from getIdGroup is sent as an empty string so the parameter always has
-                // a value.
-                cmd.Parameters.AddWithValue("@id", IdGroup ?? "");
+                for (int i = 0; i < words.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@word" + i, "%" + words[i] + "%");
+                }
                 cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
                 using (MySqlDataReader myReader = cmd.ExecuteReader())
                 {
+                    int n = 0;
                     while (myReader.Read())
                     {
-                        listBox4.Items.Add((string)myReader["pathItem"]);
-                        // DoEvents keeps the form responsive while rows load, but lets other UI
-                        // events run in the middle of this loop.
-                        Application.DoEvents();
-                    }
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                    // Fields are reloaded only when an item name is remembered, so a cleared
-                    // NameItem leaves the field list untouched.
-                    if (Globals.NameItem != "")
-                    {
-                        int idx = listBox4.Items.IndexOf(Globals.NameItem);
-                        if (idx != -1) { listBox4.SetSelected(idx, true); }
-                        refreshField(sender, e);
+                        n = n + 1;
+                        listBox1.Items.Add(n + ": " + myReader.GetString(0) + "> " + table);
                     }
                 }
             }
             catch (Exception ex)
             {
-                string sTXT = "System Error : " + ex.ToString() + "   " + Sql;
-                string sCAP = "Connection Error : No Server Name Specified.";
-                sTXT = Globals.GeneralErrMsg;
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                }
+                string sTXT = "System Error : " + ex.Message;
+                MessageBox.Show(this, Globals.GeneralErrMsg, "Reader Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
-        }
-
-        public void refreshField(object sender, EventArgs e)
-        {
-            string IdItem = "";
-            if (listBox4.SelectedIndex != -1)
+            finally
             {
-                IdItem = getIdItem(sender, e, listBox4.Items[listBox4.SelectedIndex].ToString());
-                // The item ID is kept globally so field forms opened later can use it.
-                Globals.IdItem = IdItem;
-            }
-            string Sql = "SELECT pathField FROM " + Globals.qSYSTEM + "field WHERE ((IdItem = @id) AND (ownerField = @owner)) ORDER BY pathField ASC;";
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
-            {
-                listBox5.Items.Clear();
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
-                cmd.Parameters.AddWithValue("@id", IdItem ?? "");
-                cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                using (MySqlDataReader myReader = cmd.ExecuteReader())
-                {
-                    while (myReader.Read())
-                    {
-                        listBox5.Items.Add((string)myReader["pathField"]);
-                        Application.DoEvents();
-                    }
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                    if (Globals.NameField != "")
-                    {
-                        int idx = listBox5.Items.IndexOf(Globals.NameField);
-                        if (idx != -1) { listBox5.SetSelected(idx, true); }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.ToString() + "   " + Sql;
-                string sCAP = "Connection Error : No Server Name Specified.";
-                sTXT = Globals.GeneralErrMsg;
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                }
-            }
-        }
-
-        private void listBox3_ControlAdded(object sender, EventArgs e)
-        {
-        }
-
-        /// <summary>
-        /// Deletes the selected group after confirmation: fields of the selected item first, then
-        /// all items of the group, then the group row itself.
-        /// </summary>
-        private void button5_Click(object sender, EventArgs e)
-        {
-            string path = "";
-            if (listBox3.SelectedIndex != -1)
-            {
-                path = listBox3.Items[listBox3.SelectedIndex].ToString();
-            }
-
-            string s = "Delete this rows ?";
-            string mes = "Delete Rows Group.";
-            MessageBoxButtons btn = MessageBoxButtons.YesNo;
-            if (MessageBox.Show(this, s, mes, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
-            {
-                if (listBox4.SelectedIndex != -1)
-                {
-                    Globals.IdItem = getIdItem(sender, e, listBox4.Items[listBox4.SelectedIndex].ToString());
-                    // Only fields of the currently selected item are deleted, not fields of every
-                    // item in the group.
-                    deleteField(sender, e, Globals.IdItem);
-                }
-                Globals.IdGroup = getIdGroup(sender, e, path);
-                deleteItem(sender, e, Globals.IdGroup);
-                // The ID is looked up again because deleteItem reloads the lists and clears
-                // NameGroup on the way.
-                Globals.IdGroup = getIdGroup(sender, e, path);
-                s = "DELETE FROM " + Globals.qSYSTEM + "group WHERE ((pathName = @path) AND (ownerGroup = @owner));";
-                MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-                try
-                {
-                    MySQLConnection.Open();
-                    MySqlCommand cmd = new MySqlCommand(s, MySQLConnection);
-                    cmd.Parameters.AddWithValue("@path", path);
-                    cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                    cmd.ExecuteNonQuery();
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                    refreshGroup(sender, e);
-                    s = "The item was successfully deleted.";
-                    mes = "FennoNo Deleted Result";
-                    btn = MessageBoxButtons.OK;
-                    if (MessageBox.Show(this, s, mes, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                        {
-                            // All remembered selection state is cleared only after the user
-                            // confirms the success message.
-                            Globals.NameGroup = "";
-                            Globals.IdGroup = "";
-                            Globals.NameItem = "";
-                            Globals.IdItem = "";
-                            Globals.NameField = "";
-                            Globals.IdField = "";
-                        }
-                }
-                catch (Exception ex)
-                {
-                    string sTXT = "System Error : " + ex.Message.ToString();
-                    string sCAP = "Connection Error : No Server Name Specified.";
-                    sTXT = Globals.GeneralErrMsg;
-                    btn = MessageBoxButtons.OK;
-                    if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                    {
-                        MySQLConnection.Close();
-                        MySQLConnection.Dispose();
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes every item of the group for the current user and clears NameGroup before
-        /// reloading, so no group is reselected.
-        /// </summary>
-        public void deleteItem(object sender, EventArgs e, string IdGroup)
-        {
-            string s = "DELETE FROM " + Globals.qSYSTEM + "item WHERE ((IdGroup = @id) AND (ownerItem = @owner));";
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
-            {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(s, MySQLConnection);
-                cmd.Parameters.AddWithValue("@id", IdGroup ?? "");
-                cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                cmd.ExecuteNonQuery();
                 MySQLConnection.Close();
                 MySQLConnection.Dispose();
-                Globals.NameGroup = "";
-                refreshGroup(sender, e);
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.Message.ToString();
-                string sCAP = "Connection Error : No Server Name Specified.";
-                sTXT = Globals.GeneralErrMsg;
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                 MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                }
             }
         }
 
         /// <summary>
-        /// Removes every field of the item for the current user; the lists are reloaded only after
-        /// the success box is dismissed with OK.
+        /// Lists the answers of the selected question, from every cluster searched, one line each:
+        /// question >> | file | mime | size | date | status | encryption | description | owner |
+        /// IdAnswer | restriction | table | database | cluster title | cluster Id.
         /// </summary>
-        public void deleteField(object sender, EventArgs e, string IdItem)
+        public void DisplayAnswer_Click(object sender, EventArgs e)
         {
-            string s = "DELETE FROM " + Globals.qSYSTEM + "field WHERE ((IdItem = @id) AND (ownerField = @owner));";
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
+            listBox2.Items.Clear();
+            if (listBox1.SelectedIndex == -1)
+                return;
+            string question;
+            string table;
+            string sValue = listBox1.Items[listBox1.SelectedIndex].ToString();
+            if (sValue.Contains(" » "))
             {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(s, MySQLConnection);
-                cmd.Parameters.AddWithValue("@id", IdItem ?? "");
-                cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                cmd.ExecuteNonQuery();
-                MySQLConnection.Close();
-                MySQLConnection.Dispose();
-
-                s = "The field was successfully deleted.";
-                string mes = "FennoNo Deleted Result";
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, s, mes, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                    Globals.NameGroup = "";
-                    refreshGroup(sender, e);
-                }
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.Message.ToString();
-                string sCAP = "Connection Error : No Server Name Specified.";
-                sTXT = Globals.GeneralErrMsg;
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                }
-            }
-        }
-
-        private void listBox3_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (listBox3.SelectedIndex != -1)
-            {
-                Globals.NameGroup = listBox3.Items[listBox3.SelectedIndex].ToString();
-                refreshItem(sender, e);
-                // Choosing a group or item disables the field actions until a field is selected
-                // again.
-                button1.Enabled = false;
-                textBoxHTTP.Enabled = false;
-            }
-        }
-
-        private void button6_Click(object sender, EventArgs e)
-        {
-            if (listBox3.SelectedIndex != -1)
-            {
-                plusGroup oForm = new plusGroup(this);
-                oForm.Show();
-            }
-        }
-
-        private void button4_Click(object sender, EventArgs e)
-        {
-            if (listBox3.SelectedIndex != -1)
-            {
-                editGroup oForm = new editGroup(this);
-                oForm.Show();
-            }
-        }
-
-        private void button7_Click(object sender, EventArgs e)
-        {
-            // The group ID is fetched from the remembered name so the new item form can attach to
-            // it.
-            Globals.IdGroup = getIdGroup(sender, e, Globals.NameGroup);
-            newItem oForm = new newItem(this);
-            oForm.Show();
-        }
-
-        private void button9_Click(object sender, EventArgs e)
-        {
-            string path = "";
-            if (listBox4.SelectedIndex != -1)
-            {
-                path = listBox4.Items[listBox4.SelectedIndex].ToString();
-                string s = "Delete this rows ?";
-                string mes = "Delete Rows Item.";
-                MessageBoxButtons btn = MessageBoxButtons.YesNo;
-                if (MessageBox.Show(this, s, mes, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
-                {
-                    s = "DELETE FROM " + Globals.qSYSTEM + "item WHERE ((pathItem = @path) AND (ownerItem = @owner));";
-                    MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-                    try
-                    {
-                        MySQLConnection.Open();
-                        MySqlCommand cmd = new MySqlCommand(s, MySQLConnection);
-                        cmd.Parameters.AddWithValue("@path", path);
-                        cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                        cmd.ExecuteNonQuery();
-                        MySQLConnection.Close();
-                        MySQLConnection.Dispose();
-                        refreshItem(sender, e);
-                        s = "The item was successfully deleted.";
-                        mes = "FennoNo Deleted Result";
-                        btn = MessageBoxButtons.OK;
-                        if (MessageBox.Show(this, s, mes, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                        {
-                            Globals.NameItem = "";
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        string sTXT = "System Error : " + ex.Message.ToString();
-                        string sCAP = "Connection Error : No Server Name Specified.";
-                        sTXT = Globals.GeneralErrMsg;
-                        btn = MessageBoxButtons.OK;
-                        if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                        {
-                            MySQLConnection.Close();
-                            MySQLConnection.Dispose();
-                        }
-                    }
-                }
-            }
-        }
-
-        private void button10_Click(object sender, EventArgs e)
-        {
-            if (listBox4.SelectedIndex != -1)
-            {
-                // Assumes a group is selected; with none, indexing with SelectedIndex -1 throws.
-                Globals.IdGroup = getIdGroup(sender, e, listBox3.Items[listBox3.SelectedIndex].ToString());
-                //Run new Item.
-                plusItem oForm = new plusItem(this);
-                oForm.Show();
-            }
-        }
-
-        private void listBox4_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (listBox4.SelectedIndex != -1)
-            {
-                Globals.NameItem = listBox4.Items[listBox4.SelectedIndex].ToString();
-                // Changing the item resets the current database name so it is derived afresh for
-                // the new selection.
-                Globals.currentDB = "";
-                refreshField(sender, e);
-                button1.Enabled = false;
-                textBoxHTTP.Enabled = false;
-            }
-        }
-
-        private void button8_Click(object sender, EventArgs e)
-        {
-            if (listBox4.SelectedIndex != -1 && listBox3.SelectedIndex != -1)
-            {
-                Globals.IdGroup = getIdGroup(sender, e, listBox3.Items[listBox3.SelectedIndex].ToString());
-                //Run Edit Item.
-                editItem oForm = new editItem(this);
-                oForm.Show();
-            }
-        }
-
-        private void button11_Click(object sender, EventArgs e)
-        {
-            if (listBox4.SelectedIndex != -1)
-            {
-                //Run New Field.
-                newField oForm = new newField(this);
-                oForm.Show();
-            }
-        }
-
-        private void button14_Click(object sender, EventArgs e)
-        {
-            //Run plus Field.
-            plusField oForm = new plusField(this);
-            oForm.Show();
-        }
-
-        private void listBox5_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (listBox5.SelectedIndex != -1)
-            {
-                Globals.NameField = listBox5.Items[listBox5.SelectedIndex].ToString();
-                // Setting the filter and calling the handler directly forces the result list to
-                // load even when the text did not change.
-                textBox1.Text = "% %";
-                textBox1_TextChanged(sender, e);
-                button1.Enabled = true;
-                textBoxHTTP.Enabled = true;
+                // A line of the search across answer tables: date » question » table.
+                string[] parts = sValue.Split(new string[] { " » " }, StringSplitOptions.None);
+                question = parts[1];
+                table = parts[2];
             }
             else
             {
-                button1.Enabled = false;
-                textBoxHTTP.Enabled = false;
+                string[] sValueT2 = sValue.Substring(sValue.IndexOf(':') + 1).Split('>');
+                question = sValueT2[0].Substring(1);
+                table = sValueT2[1].Substring(1);
             }
-        }
-
-        private string returnPathDB()
-        {
-            // Example with NameGroup "a|b", PathDB "C:\db", NameItem "c", NameField "d>x": the
-            // first "|" becomes PathDB, giving "aC:\dbb", then "c" and "d>x" are appended and the
-            // text is cut at the first ">", giving "aC:\dbbcd".
-            return ((Globals.NameGroup.Replace("|", Globals.PathDB).Replace(">", @"\") + Globals.NameItem).Replace("|", @"\").Replace(">", @"\") + Globals.NameField).Replace("|", @"\").Split('>')[0];
-        }
-
-        private string returnNameDB()
-        {
-            // Only the last segment after a backslash is returned; for "C:\data\fennono" the result is
-            // "fennono", and a path ending in a backslash yields an empty string.
-            string[] parts = Globals.PathDB.Split('\\');
-            return parts[parts.Length - 1];
-        }
-
-        private void button12_Click(object sender, EventArgs e)
-        {
-            editField oForm = new editField(this);
-            oForm.Show();
-        }
-
-        private void button13_Click(object sender, EventArgs e)
-        {
-            if (listBox5.SelectedIndex == -1) { return; }
-            // The answer table name is taken from Globals.NameField before the confirmation, so it
-            // reflects the field last selected, not a value read after the rows are gone.
-            returnDelNameTableAnswer(listBox5.Items[listBox5.SelectedIndex].ToString());
-            string nameTableAnswer = returnNameTableAnswer();
-            string s = "Delete this rows ?";
-            string mes = "Delete Rows Field.";
-            MessageBoxButtons btn = MessageBoxButtons.YesNo;
-            if (MessageBox.Show(this, s, mes, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+            string[] kinds = { "NoEncrypted", "EncryptedInternalKey", "EncryptedExternalKey", "EncryptedPrivateKey" };
+            string Sql = "SELECT AnswerFileName, AnswerFileMime, AnswerFileSize, AnswerFileDate, AnswerStatus, AnswerEncrypted, AnswerDescription, AnswerOwner, IdAnswer, AnswerMotivationRestriction FROM " + QuoteTableName(Globals.qDATA + table) + " WHERE (Question=@Question) AND (AnswerDelete=0) AND ((AnswerStatus<2) OR (AnswerOwner=@owner)) ORDER BY AnswerFileDate DESC;";
+            foreach (connectionClusterId cluster in listClusterConnection)
             {
-                s = "DELETE FROM " + Globals.qSYSTEM + "field WHERE ((pathField = @path) AND (ownerField = @owner));";
-                MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
+                MySqlConnection MySQLConnection = new MySqlConnection(cluster.conMySQL);
                 try
                 {
                     MySQLConnection.Open();
-                    MySqlCommand cmd = new MySqlCommand(s, MySQLConnection);
-                    cmd.Parameters.AddWithValue("@path", listBox5.Items[listBox5.SelectedIndex].ToString());
+                    MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
+                    cmd.Parameters.AddWithValue("@Question", question);
                     cmd.Parameters.AddWithValue("@owner", Globals.NameUser);
-                    cmd.ExecuteNonQuery();
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                    s = "The field was successfully deleted.";
-                    mes = "FennoNo Deleted Result";
-                    btn = MessageBoxButtons.OK;
-                    if (MessageBox.Show(this, s, mes, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
+                    using (MySqlDataReader r = cmd.ExecuteReader())
                     {
-                        refreshItem(sender, e);
-                        // The answer table is dropped only when countRootDB reports zero for it,
-                        // so a table still named by another field survives the delete of this one.
-                        if (countRootDB(sender, e, nameTableAnswer) == 0)
+                        while (r.Read())
                         {
-                            DeleteAnswerTable(sender, e, nameTableAnswer);
+                            int kind = r.IsDBNull(5) ? 0 : r.GetInt32(5);
+                            listBox2.Items.Add(string.Join(" | ", new string[] {
+                                question + " >>", Convert.ToString(r[0]), Convert.ToString(r[1]), Convert.ToString(r[2]),
+                                Convert.ToString(r[3]), Convert.ToString(r[4]), kinds[kind], Convert.ToString(r[6]),
+                                Convert.ToString(r[7]), Convert.ToString(r[8]), Convert.ToString(r[9]), table,
+                                cluster.db, Globals.CurrentClusterName, cluster.Id }));
                         }
-                        refreshItem(sender, e);
                     }
                 }
                 catch (Exception ex)
                 {
-                    string sTXT = "System Error : " + ex.Message.ToString();
-                    string sCAP = "Connection Error : No Server Name Specified.";
-                    sTXT = Globals.GeneralErrMsg;
-                    btn = MessageBoxButtons.OK;
-                    if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                    {
-                        MySQLConnection.Close();
-                        MySQLConnection.Dispose();
-                    }
-                }
-            }
-        }
-
-        private void DeleteAnswerTable(object sender, EventArgs e, string NameTableAnswer)
-        {
-
-            // The table name is built from text, so any backtick in it is doubled to keep the
-            // identifier quoted; IF EXISTS makes a repeat drop of a table already gone a no-op.
-            string s = "DROP TABLE IF EXISTS `" + (Globals.qDATA + NameTableAnswer).Replace("`", "``") + "`;";
-            MessageBox.Show (s);
-            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
-            try
-            {
-                MySQLConnection.Open();
-                MySqlCommand cmd = new MySqlCommand(s, MySQLConnection);
-                cmd.ExecuteNonQuery();
-                MySQLConnection.Close();
-                MySQLConnection.Dispose();
-
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.Message.ToString();
-                string sCAP = "Delete Answer Table To DataBase";
-                sTXT = Globals.GeneralErrMsg;
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
-                {
-                    MySQLConnection.Close();
-                    MySQLConnection.Dispose();
-                }
-            }
-        }
-
-
-
-        private string returnNameTableAnswer()
-        {
-            // Example: "|quiz|>Title" loses its bars to "quiz>Title", and the part before the
-            // first ">" gives "quiz".
-            return Globals.NameField.Replace("|", "").Split('>')[0];
-        }
-
-        private string returnDelNameTableAnswer (string DelName)
-        {
-            // Same rule as returnNameTableAnswer but applied to the name passed in rather than to
-            // Globals.NameField.
-            return DelName.Replace("|", "").Split('>')[0];
-        }
-
-        /// <summary>
-        /// Deletes all files and subfolders of the directory, then the directory itself; any failure
-        /// is reported in a message box and not rethrown.
-        /// </summary>
-        private void Empty(object sender, EventArgs e, DirectoryInfo directory)
-        {
-            try
-            {
-                foreach (System.IO.FileInfo file in directory.GetFiles()) file.Delete();
-                foreach (System.IO.DirectoryInfo subDirectory in directory.GetDirectories()) subDirectory.Delete(true);
-                System.IO.Directory.SetCurrentDirectory(directory.Parent.FullName);
-                System.IO.Directory.Delete(directory.FullName);
-            }
-            catch (Exception ex)
-            {
-                string sTXT = "System Error : " + ex.Message.ToString();
-                string sCAP = "Empty File :";
-                MessageBoxButtons btn = MessageBoxButtons.OK;
-                MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-            }
-        }
-
-        private string returnTableAnswerName()
-        {
-            return Globals.NameField.Replace("|", "").Split('>')[0];
-        }
-
-        public string excludeListTable(object sender, EventArgs e)
-        {
-            string isIndex = "";
-            string isTable = "";
-            string excludeListTable = "";
-
-            comboBox2.Items.Clear();
-            // With no exclude file the method returns an empty string and the combo box is left
-            // cleared.
-            if (File.Exists(Globals.FileExclude))
-                {
-                FileStream oFileExclude = new FileStream(Globals.FileExclude, FileMode.Open);
-                StreamReader loadfile = new StreamReader(oFileExclude);
-                string strline = null;
-                try
-                {
-                    while (!loadfile.EndOfStream)
-                    {
-                        // Only the marker lines are lowercased for comparison; the name lines that
-                        // follow are kept as written.
-                        strline = loadfile.ReadLine().ToLower().ToString();
-                        if (strline == "[index]")
-                        {
-                            // Blank lines after a marker are skipped until a non-empty line is
-                            // found; isIndex is never reset, so only the first [index] entry is
-                            // read.
-                            while (isIndex == "")
-                            {
-                                isIndex = loadfile.ReadLine();
-                                Application.DoEvents();
-                            }
-                        }
-                        if (strline == "[tablename]")
-                        {
-                            // At end of file ReadLine returns null, which ends this loop and
-                            // appends an empty name.
-                            while (isTable == "")
-                            {
-                                isTable = loadfile.ReadLine();
-                                Application.DoEvents();
-                            }
-                            // Each excluded table name is appended with a "|" terminator, e.g.
-                            // "a|b|".
-                            excludeListTable = excludeListTable + isTable + "|";
-                        }
-                        // Cleared each line so the next [tablename] marker reads a fresh name.
-                        isTable = "";
-                        Application.DoEvents();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    string errText = "Error 108 :  " + ex.Message;
-                    MessageBox.Show (Globals.GeneralErrMsg, "FennoNo", MessageBoxButtons.AbortRetryIgnore );
+                    string sTXT = "System Error : " + ex.Message;
+                    MessageBox.Show(this, Globals.GeneralErrMsg, "Reader Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
                 finally
                 {
-                    // The reader and stream are closed in finally so the file is released even
-                    // after a read error.
-                    loadfile.Close();
-                    oFileExclude.Close();
+                    MySQLConnection.Close();
+                    MySQLConnection.Dispose();
                 }
             }
-            return excludeListTable;
-        }
-        
-        private string excludeTableAnswerName(object sender, EventArgs e, string listTable, string excludeListTable)
-        {
-            // The list is built with a trailing "|", so the last split entry is empty and the loop
-            // stops one short of Length to skip it.
-            string[] arr2 = excludeListTable.Split('|');
-            for (int i = 0; i < arr2.Length - 1; i++)
-            {
-                // Matching is ordinal and case sensitive, so excluded names must match the casing
-                // used in listTable.
-                string textValue = "SELECT * FROM qDATA_" + arr2[i].ToString();
-                // Each entry is matched with the text that ends it, so a name that begins another
-                // name leaves the longer one whole. The last entry, closed by ")" past the start, is
-                // removed with its leading "UNION "; any other is removed with its trailing
-                // " UNION ", keeping the remaining query well formed.
-                if (listTable.IndexOf(textValue + ")", StringComparison.Ordinal) > 7)
-                {
-                    listTable = listTable.Replace("UNION SELECT * FROM qDATA_" + arr2[i].ToString() + ")", ")");
-                }
-                else
-                {
-                    listTable = listTable.Replace("SELECT * FROM qDATA_" + arr2[i].ToString() + " UNION ", "");
-                }
-                Application.DoEvents();
-            }
-                return listTable;
         }
 
-        private string returnNameAnswerTable(string sTXT)
+        /// <summary>
+        /// Stores a file (File mode) or the LINK.html page of the url (Url mode) as an answer to
+        /// the question in textBox1, in the selected field's answer table, encrypted as panel2 says.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
         {
-            // Throws IndexOutOfRangeException when the text holds no ">", because index 1 then
-            // does not exist.
-            return sTXT.Split('>')[1];
+            if (textBox1.Text.Trim() == "")
+            {
+                MessageBox.Show(this, "Please write the description of the answer first.", "FennoNo", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
+            }
+            string path;
+            string mime;
+            if (radioButton13.Checked)
+            {
+                if (!Program.WriteLINK(sender, e, textBox1.Text, textBoxHTTP.Text))
+                    return;
+                path = Globals.FileLink;
+                mime = ".html";
+            }
+            else
+            {
+                if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
+                    return;
+                path = openFileDialog1.FileName;
+                mime = openFileDialog1.GetFileExtention();
+            }
+
+            int kind = 0;
+            string key = "";
+            string iv = "";
+            if (radioButton7.Checked) { kind = 1; key = Globals.PrivateKeySystemInternal; iv = Globals.PrivateIVSystemInternal; }
+            if (radioButton8.Checked) { kind = 2; key = Globals.PrivateKeySystemExternal; iv = Globals.PrivateIVSystemExternal; }
+            if (radioButton9.Checked) { kind = 3; key = Globals.PrivateKeySystemUser; iv = Globals.PrivateIVSystemUser; }
+
+            string table = returnTableAnswerName();
+            string Sql = "INSERT INTO " + QuoteTableName(Globals.qDATA + table) + " (IdAnswer,QuestionToAnswerDB,Question,AnswerDescription,AnswerData,AnswerFileName,AnswerFileMime,AnswerFileSize,AnswerFileDate,AnswerMotivationRestriction,AnswerEncrypted,AnswerStatus,AnswerOwner,AnswerDelete) VALUES (@IdAnswer,@QuestionToAnswerDB,@Question,@AnswerDescription,@AnswerData,@AnswerFileName,@AnswerFileMime,@AnswerFileSize,@AnswerFileDate,'',@AnswerEncrypted,0,@AnswerOwner,0);";
+            MySqlConnection MySQLConnection = new MySqlConnection(Globals.ConnectionMySQL);
+            try
+            {
+                byte[] data = File.ReadAllBytes(path);
+                long size = data.Length;
+                if (kind != 0)
+                {
+                    CryptographyFunction crypt = new CryptographyFunction();
+                    data = crypt.encryptStringToBytes_AES(crypt.ByteStr(data), crypt.StrToByteArray(key), crypt.StrToByteArray(iv));
+                }
+                MySQLConnection.Open();
+                MySqlCommand cmd = new MySqlCommand(Sql, MySQLConnection);
+                cmd.Parameters.AddWithValue("@IdAnswer", Guid.NewGuid().ToString());
+                cmd.Parameters.AddWithValue("@QuestionToAnswerDB", table);
+                cmd.Parameters.AddWithValue("@Question", textBox1.Text);
+                cmd.Parameters.AddWithValue("@AnswerDescription", textBox2.Text);
+                cmd.Parameters.Add("@AnswerData", MySqlDbType.LongBlob).Value = data;
+                cmd.Parameters.AddWithValue("@AnswerFileName", Path.GetFileName(path));
+                cmd.Parameters.AddWithValue("@AnswerFileMime", mime);
+                cmd.Parameters.AddWithValue("@AnswerFileSize", size);
+                cmd.Parameters.AddWithValue("@AnswerFileDate", DateTime.Now);
+                cmd.Parameters.AddWithValue("@AnswerEncrypted", kind);
+                cmd.Parameters.AddWithValue("@AnswerOwner", Globals.NameUser);
+                cmd.ExecuteNonQuery();
+                MySQLConnection.Close();
+                MessageBox.Show(this, "The answer was uploaded.", "FennoNo", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                textBox1_TextChanged(sender, e);
+            }
+            catch (Exception ex)
+            {
+                string sTXT = "System Error : " + ex.Message;
+                MessageBox.Show(this, Globals.GeneralErrMsg, "Upload Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+            finally
+            {
+                MySQLConnection.Close();
+                MySQLConnection.Dispose();
+            }
         }
     }
 }

@@ -57,7 +57,7 @@ namespace FennoNo
             return pNewPathDb;
         }
 
-        string returnRooNameDB(string rootPathDb)
+        string returnRootNameDB(string rootPathDb)
         {
             string rootNamePathDb = "";
             // Return NameDB
@@ -105,8 +105,7 @@ namespace FennoNo
             BinaryFormatter binForm = new BinaryFormatter();
             memStream.Write(arrBytes, 0, arrBytes.Length);
             memStream.Seek(0, SeekOrigin.Begin);
-            Object obj = (Object)binForm.Deserialize(memStream);
-            return obj;
+            return binForm.Deserialize(memStream);
         }
         // ************************************************************
         // Quote a table name as a MySQL identifier
@@ -126,7 +125,7 @@ namespace FennoNo
             {
                 while ((bytesRead = reader.GetBytes(0, fieldOffset, buffer, 0, buffer.Length)) > 0)
                 {
-                    stream.Write(buffer, 0, (int)Convert.ToInt32(bytesRead));
+                    stream.Write(buffer, 0, (int)bytesRead);
                     fieldOffset += bytesRead;
                 } // while
                 return stream.ToArray();
@@ -148,27 +147,22 @@ namespace FennoNo
                 if (listBox2.SelectedIndex != -1)
                 {
                     connectionClusterId cConn = new connectionClusterId();
-                    string aA = listBox2.Items[listBox2.SelectedIndex].ToString();
-                    string[] bB = aA.Split('|');
-                    string tmp1 = bB[6];
-                    tmp1 = tmp1.Replace(" ", "");
-                    aA = bB[9];
-                    aA = aA.Replace(" ", "");
-                    string t7 = bB[14];
-                    t7 = t7.Replace(" ", "");
+                    string[] columns = listBox2.Items[listBox2.SelectedIndex].ToString().Split('|');
+                    string encryption = columns[6].Replace(" ", "");
+                    string idAnswer = columns[9].Replace(" ", "");
+                    string clusterId = columns[14].Replace(" ", "");
                     // Correct value 9 for IdAnswer
 
                     // Search by clusterID
                     foreach (connectionClusterId d in listClusterConnection)
                     {
-                        if (d.Id == t7)
+                        if (d.Id == clusterId)
                         {
-                            cConn = new connectionClusterId();
                             cConn = d;
                         }
                     }
 
-                    switch (tmp1)
+                    switch (encryption)
                     {
                         case "NoEncrypted":
                             FennoNo.Globals.CurrentKeySystem = "";
@@ -196,25 +190,25 @@ namespace FennoNo
                             break;
                     }
                     
-                    FennoNo.Globals.currentDB = bB[11].Replace(" ", "");
-                    string t5 = FennoNo.Globals.currentDB;
+                    FennoNo.Globals.currentDB = columns[11].Replace(" ", "");
+                    string tableName = FennoNo.Globals.currentDB;
                     
                     // Send Active/IdAnswer keyword value + Active/AnswerTopicName keyword value 
                     // --> This search the extension for AnswerData blob file
-                    sIdMime = mimeReturm(sender, e, aA, cConn);
+                    sIdMime = mimeReturn(sender, e, idAnswer, cConn);
 
                     // Get program name to run file type in temp folder 
                     // with Active/AnswerFileMime keyword value
-                    file_application_to_open = fileExeReturm(sender, e, sIdMime);
+                    file_application_to_open = fileExeReturn(sender, e, sIdMime);
 
                     //Returns the AnswerData
                     MySqlConnection conn = new MySqlConnection(cConn.conMySQL);
 
                     try
                     {
-                        MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT AnswerData FROM " + QuoteTableName(FennoNo.Globals.qDATA + t5) + " WHERE (IdAnswer=@IdAnswer);", conn);
+                        MySqlDataAdapter adapter = new MySqlDataAdapter("SELECT AnswerData FROM " + QuoteTableName(FennoNo.Globals.qDATA + tableName) + " WHERE (IdAnswer=@IdAnswer);", conn);
                         adapter.SelectCommand.CommandType = CommandType.Text;
-                        adapter.SelectCommand.Parameters.AddWithValue("@IdAnswer", aA);
+                        adapter.SelectCommand.Parameters.AddWithValue("@IdAnswer", idAnswer);
                         DataTable dt;
                         dt = new DataTable();
                         adapter.Fill(dt);
@@ -228,16 +222,10 @@ namespace FennoNo
                                 byte[] ByteDataMime = (byte[])dw["AnswerData"];
 
                                 // WITH ENCRYPTION
-                                if (tmp1 != "NoEncrypted")
+                                if (encryption != "NoEncrypted")
                                 {
-                                    // --> For decrypt mode - Returns the AnswerData
-                                    Byte[] sCombinedEncryptData = ByteDataMime; //byte[] to Byte[]
-
                                     //Get plaintext
-                                    string sPlaintext = cryptographyFunction.decryptStringFromBytes_AES(sCombinedEncryptData, cryptographyFunction.StrToByteArray(FennoNo.Globals.CurrentKeySystem), cryptographyFunction.StrToByteArray(FennoNo.Globals.CurrentIVSystem));
-
-                                    // Correct the plain text
-                                    sPlaintext = sPlaintext.Substring(0, sPlaintext.Length);
+                                    string sPlaintext = cryptographyFunction.decryptStringFromBytes_AES(ByteDataMime, cryptographyFunction.StrToByteArray(FennoNo.Globals.CurrentKeySystem), cryptographyFunction.StrToByteArray(FennoNo.Globals.CurrentIVSystem));
 
                                     // Convert a string content to byte[]
                                     byte[] blobDeCombinedDecryptData = cryptographyFunction.StrByte(sPlaintext);
@@ -263,7 +251,7 @@ namespace FennoNo
 
                         this.Cursor = Cursors.Arrow;
 
-                        if (MessageBox.Show(this, "View this answer ?" + "\n" + " " + "\n" + bB[0].Replace(" >>", "") + "\n" + " " + "\n" + "File Name : " + bB[1], "View Answer", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                        if (MessageBox.Show(this, "View this answer ?" + "\n" + " " + "\n" + columns[0].Replace(" >>", "") + "\n" + " " + "\n" + "File Name : " + columns[1], "View Answer", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                         {
                             // Run the application file open a document
                             string uri_or_file_name = "";
@@ -322,13 +310,11 @@ namespace FennoNo
                     }
                     catch (Exception ex)
                     {
-                        string text = "System Error : " + ex.Message.ToString();
+                        string text = "System Error : " + ex.Message;
                         string caption = "Reader Error";
-                        string messageBoxText;
-                        messageBoxText = text;
 
                         MessageBoxButtons button = MessageBoxButtons.OK;
-                        if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
+                        if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
                         {
                             conn.Dispose();
                         }
@@ -342,13 +328,11 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string text = "System Error : " + ex.Message.ToString();
+                string text = "System Error : " + ex.Message;
                 string caption = "Reader Error";
-                string messageBoxText;
-                messageBoxText = text;
 
                 MessageBoxButtons button = MessageBoxButtons.OK;
-                MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
             finally
@@ -358,12 +342,12 @@ namespace FennoNo
             this.Cursor = Cursors.Arrow;
         }
 
-        string mimeReturm(object sender, EventArgs e, string sAnswerId, connectionClusterId conCID)
+        string mimeReturn(object sender, EventArgs e, string sAnswerId, connectionClusterId conCID)
         {
             // Search by IdAnswer keyword
             string strIdMime = "";
-            String sTablelName = FennoNo.Globals.currentDB;
-            string sSQL2 = ("SELECT AnswerFileMime FROM " + QuoteTableName(FennoNo.Globals.qDATA + sTablelName) + " WHERE (IdAnswer=@IdAnswer);");
+            String sTableName = FennoNo.Globals.currentDB;
+            string sSQL2 = "SELECT AnswerFileMime FROM " + QuoteTableName(FennoNo.Globals.qDATA + sTableName) + " WHERE (IdAnswer=@IdAnswer);";
 
             MySqlConnection conn = new MySqlConnection(conCID.conMySQL);
             try
@@ -377,16 +361,13 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string text = "System Error : " + ex.Message.ToString();
+                string text = "System Error : " + ex.Message;
                 string caption = "Error :";
-                string messageBoxText;
-
-                messageBoxText = text;
-                messageBoxText = FennoNo.Globals.GeneralErrMsg;
+                text = FennoNo.Globals.GeneralErrMsg;
 
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 
-                if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
+                if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
                 {
                     conn.Close();
                     conn.Dispose();
@@ -395,7 +376,7 @@ namespace FennoNo
             return strIdMime;
         }
 
-        string fileExeReturm(object sender, EventArgs e, string sMimeFile)
+        string fileExeReturn(object sender, EventArgs e, string sMimeFile)
         {
             // Search mime type in file mime list
             string file_application_to_open = "";
@@ -430,9 +411,9 @@ namespace FennoNo
                         }
                     }
                 }
-                catch (Exception ex00)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Error 7 :  " + ex00.Message, "FennoNo", MessageBoxButtons.AbortRetryIgnore);
+                    MessageBox.Show("Error 7 :  " + ex.Message, "FennoNo", MessageBoxButtons.AbortRetryIgnore);
                     file_application_to_open = "";
                 }
                 finally
@@ -455,15 +436,13 @@ namespace FennoNo
             bool resultApply = false;
             if (listBox2.SelectedIndex != -1)
             {
-                string aA = listBox2.Items[listBox2.SelectedIndex].ToString();
-                string[] bB = aA.Split('|');
+                string[] columns = listBox2.Items[listBox2.SelectedIndex].ToString().Split('|');
 
-                if (bB[8].Replace(" ", "") == FennoNo.Globals.NameUser)
+                if (columns[8].Replace(" ", "") == FennoNo.Globals.NameUser)
                 {
                     // Credential is the same
                     // Update status settings
-                    aA = bB[9];
-                    aA = aA.Replace(" ", "");
+                    string idAnswer = columns[9].Replace(" ", "");
                     int Astatus = 0;
                     if (radioButton1.Checked) Astatus = 0;
                     if (radioButton2.Checked) Astatus = 1;
@@ -471,10 +450,9 @@ namespace FennoNo
                     if (radioButton4.Checked) Astatus = 3;
                     if (radioButton5.Checked) Astatus = 4;
 
-                    string sT5 = bB[11];
-                    sT5 = sT5.Replace(" ", "");
+                    string tableName = columns[11].Replace(" ", "");
 
-                    string sSQL2 = "UPDATE " + QuoteTableName(FennoNo.Globals.qDATA + sT5) + " SET AnswerStatus=@AnswerStatus,AnswerDescription=@AnswerDescription,AnswerMotivationRestriction=@AnswerMotivationRestriction WHERE (IdAnswer=@IdAnswer);";
+                    string sSQL2 = "UPDATE " + QuoteTableName(FennoNo.Globals.qDATA + tableName) + " SET AnswerStatus=@AnswerStatus,AnswerDescription=@AnswerDescription,AnswerMotivationRestriction=@AnswerMotivationRestriction WHERE (IdAnswer=@IdAnswer);";
 
                     MySqlConnection conn2 = new MySqlConnection(FennoNo.Globals.ConnectionMySQL);
                     try
@@ -484,7 +462,7 @@ namespace FennoNo
                         cmd2.Parameters.Add("@AnswerStatus", MySqlDbType.Int32).Value = Astatus;
                         cmd2.Parameters.Add("@AnswerDescription", MySqlDbType.String).Value = textBox2.Text;
                         cmd2.Parameters.Add("@AnswerMotivationRestriction", MySqlDbType.String).Value = textBox3.Text;
-                        cmd2.Parameters.AddWithValue("@IdAnswer", aA);
+                        cmd2.Parameters.AddWithValue("@IdAnswer", idAnswer);
                         cmd2.ExecuteNonQuery();
                         conn2.Close();
                         conn2.Dispose();
@@ -492,14 +470,12 @@ namespace FennoNo
                     }
                     catch (Exception ex)
                     {
-                        string text = "System Error : " + ex.Message.ToString();
+                        string text = "System Error : " + ex.Message;
                         string caption = "Reader Error";
-                        string messageBoxText;
-                        messageBoxText = text;
-                        messageBoxText = FennoNo.Globals.GeneralErrMsg;
+                        text = FennoNo.Globals.GeneralErrMsg;
 
                         MessageBoxButtons button = MessageBoxButtons.OK;
-                        if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
+                        if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
                         {
                             conn2.Close();
                             conn2.Dispose();
@@ -576,31 +552,26 @@ namespace FennoNo
                 // Check rights for delete row: the answer's owner is the signed-in user
                 string text = "Do you want to delete row?";
                 string caption = "Deleted Row";
-                string messageBoxText;
-                messageBoxText = text;
 
                 MessageBoxButtons button = MessageBoxButtons.OKCancel;
-                if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
+                if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
                 {
-                    string aA = listBox2.Items[listBox2.SelectedIndex].ToString();
-                    string[] bB = aA.Split('|');
-                    if (bB[8].Replace(" ", "") == FennoNo.Globals.NameUser)
+                    string[] columns = listBox2.Items[listBox2.SelectedIndex].ToString().Split('|');
+                    if (columns[8].Replace(" ", "") == FennoNo.Globals.NameUser)
                     {
                         // Credential is the same
-                        aA = bB[9];
-                        aA = aA.Replace(" ", "");
+                        string idAnswer = columns[9].Replace(" ", "");
 
-                        string sT5 = bB[11];
-                        sT5 = sT5.Replace(" ", "");
+                        string tableName = columns[11].Replace(" ", "");
 
-                        string sSQL2 = "DELETE FROM " + QuoteTableName(FennoNo.Globals.qDATA + sT5) + " WHERE ((IdAnswer=@IdAnswer) AND (AnswerOwner=@AnswerOwner));";
+                        string sSQL2 = "DELETE FROM " + QuoteTableName(FennoNo.Globals.qDATA + tableName) + " WHERE ((IdAnswer=@IdAnswer) AND (AnswerOwner=@AnswerOwner));";
 
                         MySqlConnection conn3 = new MySqlConnection(FennoNo.Globals.ConnectionMySQL);
                         try
                         {
                             conn3.Open();
                             MySqlCommand cmd3 = new MySqlCommand(sSQL2, conn3);
-                            cmd3.Parameters.AddWithValue("@IdAnswer", aA);
+                            cmd3.Parameters.AddWithValue("@IdAnswer", idAnswer);
                             cmd3.Parameters.AddWithValue("@AnswerOwner", FennoNo.Globals.NameUser);
                             cmd3.ExecuteNonQuery();
                             conn3.Close();
@@ -611,13 +582,11 @@ namespace FennoNo
                         }
                         catch (Exception ex)
                         {
-                            string text10 = "System Error : " + ex.Message.ToString();
+                            string text10 = "System Error : " + ex.Message;
                             string caption10 = "Reader Error";
-                            string messageBoxText10;
-                            messageBoxText10 = text10;
 
                             MessageBoxButtons button10 = MessageBoxButtons.OK;
-                            if (MessageBox.Show(this, messageBoxText10, caption10, button10, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
+                            if (MessageBox.Show(this, text10, caption10, button10, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
                             {
                                 conn3.Close();
                                 conn3.Dispose();
@@ -647,11 +616,9 @@ namespace FennoNo
             {
                 string text = "Do you want to delete question row?";
                 string caption = "Deleted Question Row";
-                string messageBoxText;
-                messageBoxText = text;
 
                 MessageBoxButtons button = MessageBoxButtons.OKCancel;
-                if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
+                if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
                 {
                     // Return Question value
                     string sValue = listBox1.Items[listBox1.SelectedIndex].ToString();
@@ -660,7 +627,7 @@ namespace FennoNo
                     //--------------------------------------
 
                     FennoNo.Globals.currentDB = sValueT2[1].Substring(1);   //--------> Tablename 
-                    string t6 = sValueT2[0].Substring(1);               //--------> Question
+                    string question = sValueT2[0].Substring(1);               //--------> Question
                     string tableSearchName = returnTableAnswerName();   // -------> AnswerTopicName <--------
 
                     string sSQL2 = "DELETE FROM " + QuoteTableName(FennoNo.Globals.qDATA + tableSearchName) + " WHERE ((Question=@Question) AND (AnswerOwner=@AnswerOwner));";
@@ -671,7 +638,7 @@ namespace FennoNo
                     {
                         conn3.Open();
                         MySqlCommand cmd3 = new MySqlCommand(sSQL2, conn3);
-                        cmd3.Parameters.AddWithValue("@Question", t6);
+                        cmd3.Parameters.AddWithValue("@Question", question);
                         cmd3.Parameters.AddWithValue("@AnswerOwner", FennoNo.Globals.NameUser);
                         cmd3.ExecuteNonQuery();
                         conn3.Close();
@@ -684,13 +651,11 @@ namespace FennoNo
                     }
                     catch (Exception ex)
                     {
-                        string text10 = "System Error : " + ex.Message.ToString();
+                        string text10 = "System Error : " + ex.Message;
                         string caption10 = "Reader Error";
-                        string messageBoxText10;
-                        messageBoxText10 = text10;
 
                         MessageBoxButtons button10 = MessageBoxButtons.OK;
-                        if (MessageBox.Show(this, messageBoxText10, caption10, button10, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
+                        if (MessageBox.Show(this, text10, caption10, button10, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.OK)
                         {
                             conn3.Close();
                             conn3.Dispose();
@@ -753,11 +718,9 @@ namespace FennoNo
             {
                 string text = "In demo mode Admin User Menu is inactiv.";
                 string caption = "Message";
-                string messageBoxText;
-                messageBoxText = text;
 
                 MessageBoxButtons button = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
+                if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
                 {
                     FennoNo.UserAdmin formUA = new FennoNo.UserAdmin();
                     formUA.Show();
@@ -857,11 +820,9 @@ namespace FennoNo
             {
                 string text = "In demo mode Change Password Menu is inactiv.";
                 string caption = "Message";
-                string messageBoxText;
-                messageBoxText = text;
 
                 MessageBoxButtons button = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
+                if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
                 {
                     FennoNo.ChangePassword cPass = new FennoNo.ChangePassword();
                     cPass.Show();
@@ -880,11 +841,9 @@ namespace FennoNo
             {
                 string text = "In demo mode Change Nick Name Menu is inactiv.";
                 string caption = "Message";
-                string messageBoxText;
-                messageBoxText = text;
 
                 MessageBoxButtons button = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
+                if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
                 {
                     FennoNo.ChangeNickName cNN = new FennoNo.ChangeNickName();
                     cNN.Show();
@@ -903,11 +862,9 @@ namespace FennoNo
             {
                 string text = "In demo mode Change Magic Word Menu is inactiv.";
                 string caption = "Message";
-                string messageBoxText;
-                messageBoxText = text;
 
                 MessageBoxButtons button = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
+                if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
                 {
                     FennoNo.ChangeMagicWord cMW = new FennoNo.ChangeMagicWord();
                     cMW.Show();
@@ -926,11 +883,9 @@ namespace FennoNo
             {
                 string text = "In demo mode Change System Key Menu is inactiv.";
                 string caption = "Message";
-                string messageBoxText;
-                messageBoxText = text;
 
                 MessageBoxButtons button = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
+                if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
                 {
                     FennoNo.ChangeSystemKey cSK = new FennoNo.ChangeSystemKey();
                     cSK.Show();
@@ -949,11 +904,9 @@ namespace FennoNo
             {
                 string text = "In demo mode Change Avatar Image Menu is inactiv.";
                 string caption = "Message";
-                string messageBoxText;
-                messageBoxText = text;
 
                 MessageBoxButtons button = MessageBoxButtons.OK;
-                if (MessageBox.Show(this, messageBoxText, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
+                if (MessageBox.Show(this, text, caption, button, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.OK)
                 {
                     FennoNo.ChangeAvatarImage cAI = new FennoNo.ChangeAvatarImage();
                     cAI.Show();
@@ -1007,7 +960,7 @@ namespace FennoNo
             if (checkBox1.Checked == true)
             {
                 comboBox1.Enabled = false;
-                timer1.Interval = Convert.ToInt32(Convert.ToInt32(comboBox1.Text) * 1000);
+                timer1.Interval = Convert.ToInt32(comboBox1.Text) * 1000;
                 timer1.Enabled = true;
                 timer1.Start();
 

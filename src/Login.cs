@@ -35,9 +35,8 @@ namespace FennoNo
                 cmd.Parameters.AddWithValue("@Password", textBoxPassword.Text.MD5());
                 found = Convert.ToInt64(cmd.ExecuteScalar());
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(this, Globals.GeneralErrMsg, "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }

@@ -37,9 +37,8 @@ namespace FennoNo
                 if (answer.Sent)
                     this.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(this, Globals.GeneralErrMsg, "Send Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }

@@ -327,10 +327,9 @@ namespace FennoNo
                                 }
                             }
                         }
-                        catch (System.Exception x)
+                        catch (System.Exception)
                         {
 
-                            string strErrorMsg = "Error 101 :  " + x.Message;
                             // Any error raised outside the per-line blocks ends the import. Rows
                             // already inserted stay, since each one uses its own connection and no
                             // transaction.
@@ -587,9 +586,8 @@ namespace FennoNo
                                 Export.Close();
                                 myCONN.Close();
                             }
-                            catch (System.Exception x)
+                            catch (System.Exception)
                             {
-                                string strErrorMsg = "System Error : " + x.ToString() + "   " + strSQLcodeSearch;
                                 MessageBox.Show(this, Globals.GeneralErrMsg, "Search Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             }
                             finally
@@ -597,9 +595,8 @@ namespace FennoNo
                                 myCONN.Close();
                             }
                         }
-                        catch (System.Exception x)
+                        catch (System.Exception)
                         {
-                            string strErrorMsg = "System Error : " + x.ToString() + "   " + strSQLcodeSearch;
                             myCONN.Close();
                             myCONN.Dispose();
                         }
@@ -610,9 +607,8 @@ namespace FennoNo
                     }
                 }
             }
-            catch (System.Exception x)
+            catch (System.Exception)
             {
-                string strErrorMsg = "System Error : " + x.ToString();
             }
 
             // The stop flag is cleared here so the next search does not end on its first row.

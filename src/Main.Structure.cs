@@ -325,7 +325,7 @@ namespace FennoNo
                 }
                 catch (Exception ex)
                 {
-                    string sTXT = "System Error : " + ex.Message.ToString();
+                    string sTXT = "System Error : " + ex.Message;
                     string sCAP = "Connection Error : No Server Name Specified.";
                     sTXT = Globals.GeneralErrMsg;
                     btn = MessageBoxButtons.OK;
@@ -360,7 +360,7 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string sTXT = "System Error : " + ex.Message.ToString();
+                string sTXT = "System Error : " + ex.Message;
                 string sCAP = "Connection Error : No Server Name Specified.";
                 sTXT = Globals.GeneralErrMsg;
                 MessageBoxButtons btn = MessageBoxButtons.OK;
@@ -401,7 +401,7 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string sTXT = "System Error : " + ex.Message.ToString();
+                string sTXT = "System Error : " + ex.Message;
                 string sCAP = "Connection Error : No Server Name Specified.";
                 sTXT = Globals.GeneralErrMsg;
                 MessageBoxButtons btn = MessageBoxButtons.OK;
@@ -486,7 +486,7 @@ namespace FennoNo
                     }
                     catch (Exception ex)
                     {
-                        string sTXT = "System Error : " + ex.Message.ToString();
+                        string sTXT = "System Error : " + ex.Message;
                         string sCAP = "Connection Error : No Server Name Specified.";
                         sTXT = Globals.GeneralErrMsg;
                         btn = MessageBoxButtons.OK;
@@ -635,7 +635,7 @@ namespace FennoNo
                 }
                 catch (Exception ex)
                 {
-                    string sTXT = "System Error : " + ex.Message.ToString();
+                    string sTXT = "System Error : " + ex.Message;
                     string sCAP = "Connection Error : No Server Name Specified.";
                     sTXT = Globals.GeneralErrMsg;
                     btn = MessageBoxButtons.OK;
@@ -667,7 +667,7 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string sTXT = "System Error : " + ex.Message.ToString();
+                string sTXT = "System Error : " + ex.Message;
                 string sCAP = "Delete Answer Table To DataBase";
                 sTXT = Globals.GeneralErrMsg;
                 MessageBoxButtons btn = MessageBoxButtons.OK;
@@ -710,7 +710,7 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string sTXT = "System Error : " + ex.Message.ToString();
+                string sTXT = "System Error : " + ex.Message;
                 string sCAP = "Empty File :";
                 MessageBoxButtons btn = MessageBoxButtons.OK;
                 MessageBox.Show(this, sTXT, sCAP, btn, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -742,7 +742,7 @@ namespace FennoNo
                     {
                         // Only the marker lines are lowercased for comparison; the name lines that
                         // follow are kept as written.
-                        strline = loadfile.ReadLine().ToLower().ToString();
+                        strline = loadfile.ReadLine().ToLower();
                         if (strline == "[index]")
                         {
                             // Blank lines after a marker are skipped until a non-empty line is
@@ -772,9 +772,8 @@ namespace FennoNo
                         Application.DoEvents();
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string errText = "Error 108 :  " + ex.Message;
                     MessageBox.Show (Globals.GeneralErrMsg, "FennoNo", MessageBoxButtons.AbortRetryIgnore );
                 }
                 finally
@@ -792,23 +791,23 @@ namespace FennoNo
         {
             // The list is built with a trailing "|", so the last split entry is empty and the loop
             // stops one short of Length to skip it.
-            string[] arr2 = excludeListTable.Split('|');
-            for (int i = 0; i < arr2.Length - 1; i++)
+            string[] excludedTables = excludeListTable.Split('|');
+            for (int i = 0; i < excludedTables.Length - 1; i++)
             {
                 // Matching is ordinal and case sensitive, so excluded names must match the casing
                 // used in listTable.
-                string textValue = "SELECT * FROM qDATA_" + arr2[i].ToString();
+                string textValue = "SELECT * FROM qDATA_" + excludedTables[i];
                 // Each entry is matched with the text that ends it, so a name that begins another
                 // name leaves the longer one whole. The last entry, closed by ")" past the start, is
                 // removed with its leading "UNION "; any other is removed with its trailing
                 // " UNION ", keeping the remaining query well formed.
                 if (listTable.IndexOf(textValue + ")", StringComparison.Ordinal) > 7)
                 {
-                    listTable = listTable.Replace("UNION SELECT * FROM qDATA_" + arr2[i].ToString() + ")", ")");
+                    listTable = listTable.Replace("UNION SELECT * FROM qDATA_" + excludedTables[i] + ")", ")");
                 }
                 else
                 {
-                    listTable = listTable.Replace("SELECT * FROM qDATA_" + arr2[i].ToString() + " UNION ", "");
+                    listTable = listTable.Replace("SELECT * FROM qDATA_" + excludedTables[i] + " UNION ", "");
                 }
                 Application.DoEvents();
             }

@@ -101,9 +101,8 @@ namespace FennoNo
                     listClusterConnection.Add(cc);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string errText = "Error 110 :  " + ex.Message;
                 MessageBox.Show(Globals.GeneralErrMsg, "FennoNo", MessageBoxButtons.OK);
             }
         }
@@ -129,9 +128,8 @@ namespace FennoNo
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(Globals.GeneralErrMsg, "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             finally
@@ -192,9 +190,8 @@ namespace FennoNo
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(this, Globals.GeneralErrMsg, "Reader Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             finally
@@ -254,9 +251,8 @@ namespace FennoNo
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string sTXT = "System Error : " + ex.Message;
                     MessageBox.Show(this, Globals.GeneralErrMsg, "Reader Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
                 finally
@@ -332,9 +328,8 @@ namespace FennoNo
                 MessageBox.Show(this, "The answer was uploaded.", "FennoNo", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 textBox1_TextChanged(sender, e);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(this, Globals.GeneralErrMsg, "Upload Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             finally

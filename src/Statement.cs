@@ -24,9 +24,8 @@ namespace FennoNo
                 cmd.Parameters.AddRange(values);
                 return cmd.ExecuteNonQuery();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(form, Globals.GeneralErrMsg, "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return -1;
             }

@@ -49,9 +49,8 @@ namespace FennoNo
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(this, Globals.GeneralErrMsg, "Reader Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             finally
@@ -107,9 +106,8 @@ namespace FennoNo
                 MessageBox.Show(this, "The message was sent to " + to + ".", "FennoNo", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 LoadInbox();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(this, Globals.GeneralErrMsg, "Send Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             finally

@@ -46,9 +46,8 @@ namespace FennoNo
                     new XmlSerializer(typeof(XmldbListClustersConf)).Serialize(stream, list);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(this, Globals.GeneralErrMsg, "Write Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }

@@ -35,9 +35,8 @@ namespace FennoNo
                     listBox1.Items.Add(c.clusterIndex + " - " + c.clusterTitle);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sTXT = "System Error : " + ex.Message;
                 MessageBox.Show(this, Globals.GeneralErrMsg, "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             int current = clusterIds.IndexOf(Globals.CurrentClusterId);

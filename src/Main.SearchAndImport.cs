@@ -23,7 +23,7 @@ namespace FennoNo
                 comboBox2.Enabled = false;
                 // The interval is in milliseconds and comboBox2 holds seconds, so "30" gives
                 // 30000. Non-numeric text throws FormatException.
-                timer2.Interval = Convert.ToInt32(((Convert.ToInt32(comboBox2.Text) * 1000)));
+                timer2.Interval = Convert.ToInt32(comboBox2.Text) * 1000;
                 timer2.Enabled = true;
                 timer2.Start();
                 comboBox1.Enabled = true;
@@ -126,7 +126,7 @@ namespace FennoNo
             }
             catch (System.Exception x)
             {
-                string strTitleMessage = "System Error : " + x.Message.ToString();
+                string strTitleMessage = "System Error : " + x.Message;
                 string strMessage = "Insert Answer Table To DataBase";
                 string strShowMessage = strTitleMessage;
                 // The user sees only the general message; the exception text stays in
@@ -178,15 +178,15 @@ namespace FennoNo
 
                             while (!_Read.EndOfStream)
                             {
-                                lineData = _Read.ReadLine().ToString();
+                                lineData = _Read.ReadLine();
 
                                 // Empty lines are skipped here, which also keeps First() from
                                 // throwing on an empty string.
                                 if (lineData != "")
                                 {
-                                    char firstChar = (lineData.First());
+                                    char firstChar = lineData.First();
 
-                                    if (firstChar.ToString() == "*")
+                                    if (firstChar == '*')
                                     {
                                         lineData = lineData.Remove(0, 1);
                                         // Each group line gets a fresh GUID. It is kept in Globals
@@ -205,17 +205,17 @@ namespace FennoNo
                                             cmdUploadInDBGroup.Parameters.AddWithValue("@ownerGroup", Globals.NameUser);
                                             // The stored path always gets a leading '|' in front
                                             // of the text after the marker.
-                                            cmdUploadInDBGroup.Parameters.AddWithValue("@pathName", "|" + lineData.ToString());
+                                            cmdUploadInDBGroup.Parameters.AddWithValue("@pathName", "|" + lineData);
                                             // This box appears once per group and halts the import
                                             // until the user dismisses it.
-                                            MessageBox.Show("New Group Insert >>> " + lineData.ToString());
+                                            MessageBox.Show("New Group Insert >>> " + lineData);
                                             cmdUploadInDBGroup.ExecuteNonQuery();
                                             cmdUploadInDBGroup.Dispose();
 
                                         }
                                         catch (System.Exception x)
                                         {
-                                            string strTitleMessage = "System Error : " + x.Message.ToString();
+                                            string strTitleMessage = "System Error : " + x.Message;
                                             strMessage = "Connection Error : No Server Name Specified.";
                                             strShowMessage = strTitleMessage;
                                             strShowMessage = Globals.GeneralErrMsg;
@@ -233,7 +233,7 @@ namespace FennoNo
                                         }
                                     }
 
-                                    if (firstChar.ToString() == ">")
+                                    if (firstChar == '>')
                                     {
                                         lineData = lineData.Remove(0, 1);
 
@@ -258,7 +258,7 @@ namespace FennoNo
                                         }
                                         catch (System.Exception x)
                                         {
-                                            string strTitleMessage = "System Error : " + x.Message.ToString();
+                                            string strTitleMessage = "System Error : " + x.Message;
                                             strMessage = "Connection Error : No Server Name Specified.";
                                             strShowMessage = strTitleMessage;
                                             strShowMessage = Globals.GeneralErrMsg;
@@ -276,7 +276,7 @@ namespace FennoNo
                                         }
                                     }
 
-                                    if (firstChar.ToString() == "~")
+                                    if (firstChar == '~')
                                     {
                                         lineData = lineData.Remove(0, 1);
                                         // The field path gets the same leading '|' as groups and
@@ -307,7 +307,7 @@ namespace FennoNo
                                         }
                                         catch (System.Exception x)
                                         {
-                                            string strTitleMessage = "System Error : " + x.Message.ToString();
+                                            string strTitleMessage = "System Error : " + x.Message;
                                             strMessage = "Error : cannot by add neu field!";
                                             strShowMessage = strTitleMessage;
                                             strShowMessage = Globals.GeneralErrMsg;
@@ -390,12 +390,12 @@ namespace FennoNo
                         {
                             Globals.listTable = Globals.listTableExist;
                         }
-                        string OriginalTextBoxvalue = Encoding.UTF8.GetString(Encoding.UTF8.GetBytes(textBox1.Text.ToString()));
+                        string OriginalTextBoxvalue = textBox1.Text;
 
                         string strDBName = "NewsPapers";
                         string searchTxt = "";
                         string[] searchTxtTmp;
-                        char EmptySpase = Convert.ToChar(" ");
+                        char space = ' ';
 
                         // A leading '*' deselects item 0 of listBox5 before the table name is
                         // resolved.
@@ -430,14 +430,14 @@ namespace FennoNo
                         // is read only in branches where comboBox3 is not "ALL", so non-numeric
                         // text there gives LIMIT 0.
                         int.TryParse(comboBox3.Text, out limitRows);
-                        if (OriginalTextBoxvalue.IndexOf(Convert.ToChar("*")) == 0)
+                        if (OriginalTextBoxvalue.IndexOf('*') == 0)
                         {
                             // The '*' is removed, the text lowercased and split on single spaces,
                             // and each piece becomes one LIKE parameter ANDed with the rest. For
                             // example "* red car" becomes " red car", which splits into "", "red"
                             // and "car": three clauses, the first being "%%", which matches every
                             // row.
-                            searchTxtTmp = OriginalTextBoxvalue.Replace("*", "").ToLower().Split(EmptySpase);
+                            searchTxtTmp = OriginalTextBoxvalue.Replace("*", "").ToLower().Split(space);
                             searchTxt = "";
                             if (searchTxtTmp.Length > 1)
                             {
@@ -484,7 +484,7 @@ namespace FennoNo
                         }
                         else
                         {
-                            searchTxtTmp = OriginalTextBoxvalue.ToLower().Split(EmptySpase);
+                            searchTxtTmp = OriginalTextBoxvalue.ToLower().Split(space);
                             searchTxt = "";
                             if (searchTxtTmp.Length > 1)
                             {
@@ -500,22 +500,22 @@ namespace FennoNo
 
                             if (comboBox3.Text == "ALL" && comboBox4.Text == "ALL")
                             {
-                                strSQLcodeSearch = "SELECT DISTINCT Question, QuestionToAnswerDB, AnswerFileDate, (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)) AS days FROM " + Globals.qDATA + strDBName + " WHERE ((" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<2))" + " OR (" + Encoding.UTF8.GetString(Encoding.UTF8.GetBytes(searchTxt)) + "(AnswerDelete=0) AND (AnswerStatus<5) AND (AnswerOwner=@NameUser))" + " AND (AnswerFileDate BETWEEN @BakDateTime AND @CurrentDateTime)" + ") AND (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)>0) ORDER BY CONVERT(days,SIGNED) DESC LIMIT 1000000;";
+                                strSQLcodeSearch = "SELECT DISTINCT Question, QuestionToAnswerDB, AnswerFileDate, (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)) AS days FROM " + Globals.qDATA + strDBName + " WHERE ((" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<2))" + " OR (" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<5) AND (AnswerOwner=@NameUser))" + " AND (AnswerFileDate BETWEEN @BakDateTime AND @CurrentDateTime)" + ") AND (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)>0) ORDER BY CONVERT(days,SIGNED) DESC LIMIT 1000000;";
                             }
 
                             if (comboBox3.Text != "ALL" && comboBox4.Text == "ALL")
                             {
-                                strSQLcodeSearch = "SELECT DISTINCT Question, QuestionToAnswerDB, AnswerFileDate, (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)) AS days FROM " + Globals.qDATA + strDBName + " WHERE ((" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<2))" + " OR (" + Encoding.UTF8.GetString(Encoding.UTF8.GetBytes(searchTxt)) + "(AnswerDelete=0) AND (AnswerStatus<5) AND (AnswerOwner=@NameUser))" + " AND (AnswerFileDate BETWEEN @BakDateTime AND @CurrentDateTime)" + ") AND (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)>0) ORDER BY CONVERT(days,SIGNED) DESC LIMIT " + limitRows + ";";
+                                strSQLcodeSearch = "SELECT DISTINCT Question, QuestionToAnswerDB, AnswerFileDate, (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)) AS days FROM " + Globals.qDATA + strDBName + " WHERE ((" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<2))" + " OR (" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<5) AND (AnswerOwner=@NameUser))" + " AND (AnswerFileDate BETWEEN @BakDateTime AND @CurrentDateTime)" + ") AND (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)>0) ORDER BY CONVERT(days,SIGNED) DESC LIMIT " + limitRows + ";";
                             }
 
                             if (comboBox3.Text == "ALL" && comboBox4.Text != "ALL")
                             {
-                                strSQLcodeSearch = "SELECT DISTINCT Question, QuestionToAnswerDB, AnswerFileDate, (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)) AS days FROM " + Globals.qDATA + strDBName + " WHERE ((" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<2))" + " OR (" + Encoding.UTF8.GetString(Encoding.UTF8.GetBytes(searchTxt)) + "(AnswerDelete=0) AND (AnswerStatus<5) AND (AnswerOwner=@NameUser))" + " AND (AnswerFileDate BETWEEN @BakDateTime AND @CurrentDateTime)" + ") AND (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)>0) ORDER BY CONVERT(days,SIGNED) DESC LIMIT 1000000;";
+                                strSQLcodeSearch = "SELECT DISTINCT Question, QuestionToAnswerDB, AnswerFileDate, (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)) AS days FROM " + Globals.qDATA + strDBName + " WHERE ((" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<2))" + " OR (" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<5) AND (AnswerOwner=@NameUser))" + " AND (AnswerFileDate BETWEEN @BakDateTime AND @CurrentDateTime)" + ") AND (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)>0) ORDER BY CONVERT(days,SIGNED) DESC LIMIT 1000000;";
                             }
 
                             if (comboBox3.Text != "ALL" && comboBox4.Text != "ALL")
                             {
-                                strSQLcodeSearch = "SELECT DISTINCT Question, QuestionToAnswerDB, AnswerFileDate, (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)) AS days FROM " + Globals.qDATA + strDBName + " WHERE ((" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<2))" + " OR (" + Encoding.UTF8.GetString(Encoding.UTF8.GetBytes(searchTxt)) + "(AnswerDelete=0) AND (AnswerStatus<5) AND (AnswerOwner=@NameUser))" + " AND (AnswerFileDate BETWEEN @BakDateTime AND @CurrentDateTime)" + ") AND (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)>0) ORDER BY CONVERT(days,SIGNED) DESC LIMIT " + limitRows + ";";
+                                strSQLcodeSearch = "SELECT DISTINCT Question, QuestionToAnswerDB, AnswerFileDate, (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)) AS days FROM " + Globals.qDATA + strDBName + " WHERE ((" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<2))" + " OR (" + searchTxt + "(AnswerDelete=0) AND (AnswerStatus<5) AND (AnswerOwner=@NameUser))" + " AND (AnswerFileDate BETWEEN @BakDateTime AND @CurrentDateTime)" + ") AND (CONVERT(DATEDIFF(AnswerFileDate, @BakDateTime),SIGNED)>0) ORDER BY CONVERT(days,SIGNED) DESC LIMIT " + limitRows + ";";
                             }
                         }
 
@@ -556,34 +556,34 @@ namespace FennoNo
                             try
                             {
                                 myCONN.Open();
-                                MySqlDataReader Export = cmdSearch.ExecuteReader();
-                                if (Export.HasRows)
+                                MySqlDataReader reader = cmdSearch.ExecuteReader();
+                                if (reader.HasRows)
                                 {
-                                    while (Export.Read())
+                                    while (reader.Read())
                                     {
                                         // Column 2 is AnswerFileDate. GetDateTime throws if that
                                         // column is NULL.
-                                        DateTime dTime = Export.GetDateTime(2);
+                                        DateTime dTime = reader.GetDateTime(2);
                                         // The date is shown as day.month.year without zero
                                         // padding, for example day 5 of month 3 shows as "5.3."
                                         // followed by the year.
                                         string thisTime = dTime.Day.ToString() + "." + dTime.Month.ToString() + "." + dTime.Year.ToString();
-                                        listBox1.Items.Add(thisTime + " » " + Encoding.UTF8.GetString(Encoding.UTF8.GetBytes(Export.GetString(0))) + " » " + Export.GetString(1));
+                                        listBox1.Items.Add(thisTime + " » " + reader.GetString(0) + " » " + reader.GetString(1));
                                         Application.DoEvents();
 
                                         // StopSearchAnswer is polled after every row. The goto
                                         // leaves all remaining clusters unsearched and jumps
                                         // straight to the reset.
-                                        if (StopSearchAnswer == true) { Export.Close(); myCONN.Close(); goto FINISH_SEARCH; }
+                                        if (StopSearchAnswer == true) { reader.Close(); myCONN.Close(); goto FINISH_SEARCH; }
                                     }
-                                    Export.NextResult();
+                                    reader.NextResult();
                                 }
                                 else
                                 {
                                     // This box appears once for each cluster that returns no rows.
                                     MessageBox.Show("No rows found.");
                                 }
-                                Export.Close();
+                                reader.Close();
                                 myCONN.Close();
                             }
                             catch (System.Exception)
@@ -657,8 +657,8 @@ namespace FennoNo
         }
         private void addClusterInMatrixToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            newCluster addclutterInMatrix = new newCluster();
-            addclutterInMatrix.Show();
+            newCluster addClusterInMatrix = new newCluster();
+            addClusterInMatrix.Show();
         }
         private void button16_Click(object sender, EventArgs e)
         {

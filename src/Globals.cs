@@ -27,8 +27,8 @@ namespace FennoNo
         public static string FennoNoRunOn = "windows";
         public static string ConnectionMySQL = "Server=localhost;Port=3306;Uid=remoteXXX;Pwd=YYY*+*;Database=ZZZ;Pooling=true;sqlservermode=true;SslMode=Required;Connection Timeout = 10;";
         public static string[] connFennoNo = ConnectionMySQL.Split('=');
-        public static string[] sc = connFennoNo[5].Split(';');
-        public static string dbName = sc[0];
+        public static string[] dbNameSetting = connFennoNo[5].Split(';');
+        public static string dbName = dbNameSetting[0];
 
         public static string CurrentClusterId = "";
         public static string CurrentClusterName = "";
@@ -37,7 +37,7 @@ namespace FennoNo
 
         public static string ApplicationPath = Path.GetDirectoryName(Application.ExecutablePath) ?? "";
 
-        public static string PathFennoNo = ApplicationPath.ToString() + @"//";
+        public static string PathFennoNo = ApplicationPath + @"//";
         public static string PathFennoNoLink = PathFennoNo + @"link//";
         public static string PathFennoNoDownload = PathFennoNo + @"download//";
         public static string PathFennoNoTemp = PathFennoNo + @"temp//";
@@ -255,27 +255,15 @@ namespace FennoNo
                 dbCCC.clusterIndex = index;
                 dbCCC.clusterTitle = title;
 
-                string dec1 = System.Text.Encoding.UTF8.GetString(System.Text.Encoding.UTF8.GetBytes(user));
-                byte[] dbEncrypted = crypt.encryptStringToBytes_AES(dec1, crypt.StrToByteArray(CryptedKey), crypt.StrToByteArray(IVKey));
-                dbCCC.dbUser = dbEncrypted;
+                dbCCC.dbUser = crypt.encryptStringToBytes_AES(user, crypt.StrToByteArray(CryptedKey), crypt.StrToByteArray(IVKey));
 
                 clusterUser = System.Text.Encoding.UTF8.GetString(dbCCC.dbUser);
 
-                string dec2 = System.Text.Encoding.UTF8.GetString(System.Text.Encoding.UTF8.GetBytes(password));
-                byte[] dbEncrypted2 = crypt.encryptStringToBytes_AES(dec2, crypt.StrToByteArray(CryptedKey), crypt.StrToByteArray(IVKey));
-                dbCCC.dbPassword = dbEncrypted2;
+                dbCCC.dbPassword = crypt.encryptStringToBytes_AES(password, crypt.StrToByteArray(CryptedKey), crypt.StrToByteArray(IVKey));
 
                 clusterPassword = System.Text.Encoding.UTF8.GetString(dbCCC.dbPassword);
 
-                string mySqlListCluster = string.Format("{0} > {1} > {2} > {3}", new object[]
-                {
-                    dbCCC.clusterIndex,
-                    dbCCC.clusterTitle,
-                    dbCCC.dbUser,
-                    dbCCC.dbPassword
-                });
-
-                clusterWriteLine = mySqlListCluster;
+                clusterWriteLine = string.Format("{0} > {1} > {2} > {3}", dbCCC.clusterIndex, dbCCC.clusterTitle, dbCCC.dbUser, dbCCC.dbPassword);
 
                 clusterINDEX = index;
                 clusterTITLE = title;
@@ -303,11 +291,11 @@ namespace FennoNo
 
                 string dec1 = crypt.decryptStringFromBytes_AES(user, crypt.StrToByteArray(CryptedKey), crypt.StrToByteArray(IVKey));
                 dbCCC.dbUser = user;
-                clusterUser = System.Text.Encoding.UTF8.GetString(System.Text.Encoding.UTF8.GetBytes(dec1));
+                clusterUser = dec1;
 
                 string dec2 = crypt.decryptStringFromBytes_AES(password, crypt.StrToByteArray(CryptedKey), crypt.StrToByteArray(IVKey));
                 dbCCC.dbPassword = password;
-                clusterPassword = System.Text.Encoding.UTF8.GetString(System.Text.Encoding.UTF8.GetBytes(dec2));
+                clusterPassword = dec2;
 
                 clusterINDEX = index;
                 clusterTITLE = title;

@@ -25,7 +25,7 @@ namespace FennoNo
             if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
                 return;
 
-            string extension = openFileDialog1.GetFileExtention().ToLower();
+            string extension = openFileDialog1.GetFileExtension().ToLower();
             if (extension != ".png" && extension != ".jpg" && extension != ".jpeg" && extension != ".bmp" && extension != ".gif")
             {
                 MessageBox.Show(this, "Please choose an image file (.png, .jpg, .jpeg, .bmp, .gif).", "FennoNo", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -288,7 +288,7 @@ namespace FennoNo
                 if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
                     return;
                 path = openFileDialog1.FileName;
-                mime = openFileDialog1.GetFileExtention();
+                mime = openFileDialog1.GetFileExtension();
             }
 
             int kind = 0;

@@ -27,7 +27,7 @@ namespace FennoNo
             Application.Run(new Login());
         }
 
-        public static string GetFileExtention(this OpenFileDialog dialog)
+        public static string GetFileExtension(this OpenFileDialog dialog)
         {
             return Path.GetExtension(dialog.FileName);
         }
@@ -141,8 +141,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.ToString());
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString();
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(mess1, mess2, buttons, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -184,7 +184,7 @@ namespace FennoNo
                 {
                     while (reader.EndOfStream != true)
                     {
-                        line = reader.ReadLine().ToLower().ToString();
+                        line = reader.ReadLine().ToLower();
                         if (line != "")
                         {
                             //'Executa aplicatia pentru Windows sau Ubuntu
@@ -261,7 +261,7 @@ namespace FennoNo
         /// </summary>
         public static bool fileTempDelete(object sender, System.EventArgs e)
         {
-            string pa = "";
+            string extension = "";
             bool var_ret = false;
             if (File.Exists(Globals.FileMime))
             {
@@ -276,12 +276,12 @@ namespace FennoNo
                         line = reader.ReadLine().ToLower();
                         if (line.Contains("[") == true)
                         {
-                            pa = line;
-                            pa = pa.Replace("[", "");
-                            pa = pa.Replace("]", "");
+                            extension = line;
+                            extension = extension.Replace("[", "");
+                            extension = extension.Replace("]", "");
                             // A header "[pdf]" becomes the file "temp" + "pdf" under the temp
                             // path. File.Delete does not throw when the file is absent.
-                            File.Delete(Globals.PathFennoNoTemp + "temp" + pa);
+                            File.Delete(Globals.PathFennoNoTemp + "temp" + extension);
                         }
                     }
                     var_ret = true;
@@ -308,7 +308,7 @@ namespace FennoNo
         /// </summary>
         public static string retFileExe(object sender, System.EventArgs e, string sMimeFile)
         {
-            string pa = "";
+            string fileExe = "";
             if (File.Exists(Globals.FileMime))
             {
                 FileStream file = new FileStream(Globals.FileMime, FileMode.Open);
@@ -327,12 +327,12 @@ namespace FennoNo
                                 {
                                     // The scan does not stop at the first match, so a later
                                     // duplicate section overrides an earlier one.
-                                    pa = line;
+                                    fileExe = line;
                                 }
                                 else
                                 {
                                     line = reader.ReadLine().ToLower();
-                                    pa = line;
+                                    fileExe = line;
                                 }
                             }
                     }
@@ -340,7 +340,7 @@ namespace FennoNo
                 catch (Exception ex)
                 {
                     MessageBox.Show("Error 7 :  " + ex.Message, "FennoNo", MessageBoxButtons.AbortRetryIgnore);
-                    pa = "";
+                    fileExe = "";
                 }
                 finally
                 {
@@ -348,7 +348,7 @@ namespace FennoNo
                     file.Close();
                 }
             }// if
-            return pa;
+            return fileExe;
         }// retFileExe 
         #endregion
 
@@ -394,8 +394,8 @@ namespace FennoNo
             catch (Exception ex)
             {
                 var_reader = false;
-                string mess1 = Convert.ToString("System Error : " + ex.Message.ToString());
-                string mess2 = Convert.ToString("Reader Error");
+                string mess1 = "System Error : " + ex.Message;
+                string mess2 = "Reader Error";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(mess1, mess2, buttons, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -454,8 +454,8 @@ namespace FennoNo
             catch (Exception ex)
             {
                 var_reader = false;
-                string mess1 = Convert.ToString("System Error 1: " + ex.Message.ToString());
-                string mess2 = Convert.ToString("Reader Error");
+                string mess1 = "System Error 1: " + ex.Message;
+                string mess2 = "Reader Error";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(mess1, mess2, buttons, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -482,8 +482,7 @@ namespace FennoNo
         public static Bitmap ByteToImage(byte[] blob)
         {
             MemoryStream mStream = new MemoryStream();
-            byte[] pData = blob;
-            mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
+            mStream.Write(blob, 0, blob.Length);
             // GDI+ expects the stream behind a Bitmap to stay open for the bitmap's lifetime, so
             // it is left open here; later saves of this bitmap read from it.
             Bitmap bm = new Bitmap(mStream, false);
@@ -531,8 +530,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.ToString() + "   " + SqlCmd);
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString() + "   " + SqlCmd;
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -552,7 +551,7 @@ namespace FennoNo
         /// Returns the user name whose email (lowercased) and magic word both match. It returns ""
         /// when nothing matches.
         /// </summary>
-        public static string ReturnUserNameWithMagicWord(object sender, System.EventArgs e, string email, string MagiWord)
+        public static string ReturnUserNameWithMagicWord(object sender, System.EventArgs e, string email, string MagicWord)
         {
             string pTemp = "";
 
@@ -567,7 +566,7 @@ namespace FennoNo
                 MySqlCommand command = new MySqlCommand(SqlCmd, connection);
                 command.Parameters.AddWithValue("@Email", email.ToLower());
                 // The magic word is compared exactly as given, with no lowercasing.
-                command.Parameters.AddWithValue("@MagicWord", MagiWord);
+                command.Parameters.AddWithValue("@MagicWord", MagicWord);
                 pTemp = Convert.ToString(command.ExecuteScalar());
 
                 connection.Close();
@@ -576,8 +575,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.ToString() + "   " + SqlCmd);
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString() + "   " + SqlCmd;
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -615,8 +614,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.ToString() + "   " + SqlCmd);
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString() + "   " + SqlCmd;
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -655,8 +654,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.ToString() + "   " + SqlCmd);
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString() + "   " + SqlCmd;
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -694,8 +693,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.ToString() + "   " + SqlCmd);
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString() + "   " + SqlCmd;
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -735,8 +734,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.ToString() + "   " + SqlCmd);
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString() + "   " + SqlCmd;
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -775,8 +774,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.ToString() + "   " + SqlCmd);
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString() + "   " + SqlCmd;
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -815,8 +814,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.ToString() + "   " + SqlCmd);
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString() + "   " + SqlCmd;
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
 
@@ -865,8 +864,8 @@ namespace FennoNo
             }
             catch (Exception ex)
             {
-                string mess1 = Convert.ToString("System Error : " + ex.Message.ToString());
-                string mess2 = Convert.ToString("Reader Error");
+                string mess1 = "System Error : " + ex.Message;
+                string mess2 = "Reader Error";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result;
                 result = MessageBox.Show(mess1, mess2, buttons, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -956,8 +955,8 @@ namespace FennoNo
             catch (Exception ex)
             {
                 var_reader = false;
-                string mess1 = Convert.ToString("System Error : " + ex.ToString() + "   " + SqlCmd);
-                string mess2 = Convert.ToString("Connection Error : No Server Name Specified.");
+                string mess1 = "System Error : " + ex.ToString() + "   " + SqlCmd;
+                string mess2 = "Connection Error : No Server Name Specified.";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult result; 
                 
@@ -1043,13 +1042,13 @@ namespace FennoNo
                 writer.WriteLine("Exec=mono FennoNo.exe");
                 writer.WriteLine("Terminal=false");
                 writer.WriteLine("Type=Application");
-                writer.WriteLine("Icon=" + Globals.ApplicationPath.ToString() + "/fennono.ico");
+                writer.WriteLine("Icon=" + Globals.ApplicationPath + "/fennono.ico");
                 writer.WriteLine("MimeType=application/x-ms-dos-executable;");
                 writer.WriteLine("Categories=Home,Personal,Cluster,Server,Answer,Question,Library,Files,Documents,Telex,Encrypted;");
                 writer.WriteLine("StartupNotify=false");
                 // Path sets the working directory, so the relative "FennoNo.exe" in Exec resolves
                 // inside the application folder.
-                writer.WriteLine("Path=" + Globals.ApplicationPath.ToString());
+                writer.WriteLine("Path=" + Globals.ApplicationPath);
 
 
                 writer.Close();
@@ -1128,10 +1127,10 @@ namespace FennoNo
                     // With the upper bound at 35, q only runs from 0 to 34. The entry tp[35] can
                     // never be picked, so each code uses 35 of the 36 symbols.
                     q = NextRandomInt(iRnd, 0, 35);
-                    pString = pString + tp[q].ToString();
+                    pString = pString + tp[q];
                 }
             }
-            return pString.ToString();
+            return pString;
         } // Genereaza un string a 8 caractere
 
         /// <summary>

@@ -124,7 +124,7 @@ namespace FennoNo
             for (i = 1; i <= nrChar; i++)
             {
                 poz = NextIndex(62);
-                code += characters[poz].ToString();
+                code += characters[poz];
             }
 
             // When nrChar is zero or negative the loop never runs and code stays null, so this

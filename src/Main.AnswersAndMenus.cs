@@ -851,7 +851,7 @@ namespace FennoNo
             }
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void changeMagicWordToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!FennoNo.Globals.DemoMode)
             {

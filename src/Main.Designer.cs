@@ -83,7 +83,7 @@ namespace FennoNo
         private System.Windows.Forms.ToolStripMenuItem accountToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changePasswordToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changeNickNameToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem changeMagicWordToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changeSystemKeyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changeAvatarImageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem editAdminUserToolStripMenuItem;
@@ -100,11 +100,11 @@ namespace FennoNo
         private System.Windows.Forms.ToolStripMenuItem advertisingUrlToIndexToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem getPublicAnswersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem crazyBannerToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem bannerNowToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem feedbackToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem addBugReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addFeatureToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addFeedBackToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpMenuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem donateToolStripMenuItem;
@@ -194,7 +194,7 @@ namespace FennoNo
             this.accountToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changePasswordToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changeNickNameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.changeMagicWordToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changeSystemKeyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changeAvatarImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editAdminUserToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -211,11 +211,11 @@ namespace FennoNo
             this.advertisingUrlToIndexToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.getPublicAnswersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.crazyBannerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.bannerNowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.feedbackToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.addBugReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addFeatureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addFeedBackToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpMenuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.donateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -289,7 +289,7 @@ namespace FennoNo
             this.accountToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.changePasswordToolStripMenuItem,
             this.changeNickNameToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.changeMagicWordToolStripMenuItem,
             this.changeSystemKeyToolStripMenuItem,
             this.changeAvatarImageToolStripMenuItem,
             this.editAdminUserToolStripMenuItem});
@@ -308,11 +308,11 @@ namespace FennoNo
             this.changeNickNameToolStripMenuItem.Text = "Change Nick Name";
             this.changeNickNameToolStripMenuItem.Click += new System.EventHandler(this.changeNickNameToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // changeMagicWordToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Text = "Change Magic Word";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.changeMagicWordToolStripMenuItem.Name = "changeMagicWordToolStripMenuItem";
+            this.changeMagicWordToolStripMenuItem.Text = "Change Magic Word";
+            this.changeMagicWordToolStripMenuItem.Click += new System.EventHandler(this.changeMagicWordToolStripMenuItem_Click);
             // 
             // changeSystemKeyToolStripMenuItem
             // 
@@ -387,7 +387,7 @@ namespace FennoNo
             this.advertisingUrlToIndexToolStripMenuItem,
             this.getPublicAnswersToolStripMenuItem,
             this.crazyBannerToolStripMenuItem,
-            this.toolStripMenuItem2});
+            this.bannerNowToolStripMenuItem});
             this.advertisingToolStripMenuItem.Name = "advertisingToolStripMenuItem";
             this.advertisingToolStripMenuItem.Text = "A&dvertising";
             // 
@@ -421,38 +421,38 @@ namespace FennoNo
             this.crazyBannerToolStripMenuItem.Text = "Show Crazy Banner";
             this.crazyBannerToolStripMenuItem.Click += new System.EventHandler(this.crazyBannerToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // bannerNowToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Text = "Banner Now";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.bannerNowToolStripMenuItem.Name = "bannerNowToolStripMenuItem";
+            this.bannerNowToolStripMenuItem.Text = "Banner Now";
+            this.bannerNowToolStripMenuItem.Click += new System.EventHandler(this.bannerNowToolStripMenuItem_Click);
             // 
             // feedbackToolStripMenuItem
             // 
             this.feedbackToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem3,
-            this.toolStripMenuItem4,
-            this.toolStripMenuItem5});
+            this.addBugReportToolStripMenuItem,
+            this.addFeatureToolStripMenuItem,
+            this.addFeedBackToolStripMenuItem});
             this.feedbackToolStripMenuItem.Name = "feedbackToolStripMenuItem";
             this.feedbackToolStripMenuItem.Text = "Feed&back";
             // 
-            // toolStripMenuItem3
+            // addBugReportToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Text = "Add Bug Report";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.addBugReportToolStripMenuItem.Name = "addBugReportToolStripMenuItem";
+            this.addBugReportToolStripMenuItem.Text = "Add Bug Report";
+            this.addBugReportToolStripMenuItem.Click += new System.EventHandler(this.addBugReportToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // addFeatureToolStripMenuItem
             // 
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Text = "Add Feature";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.addFeatureToolStripMenuItem.Name = "addFeatureToolStripMenuItem";
+            this.addFeatureToolStripMenuItem.Text = "Add Feature";
+            this.addFeatureToolStripMenuItem.Click += new System.EventHandler(this.addFeatureToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem5
+            // addFeedBackToolStripMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Text = "Add FeedBack";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.addFeedBackToolStripMenuItem.Name = "addFeedBackToolStripMenuItem";
+            this.addFeedBackToolStripMenuItem.Text = "Add FeedBack";
+            this.addFeedBackToolStripMenuItem.Click += new System.EventHandler(this.addFeedBackToolStripMenuItem_Click);
             // 
             // helpMenuToolStripMenuItem
             // 

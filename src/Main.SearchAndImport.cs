@@ -84,7 +84,7 @@ namespace FennoNo
             CrazyBanner showBanner = new CrazyBanner();
             showBanner.Show();
         }
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void bannerNowToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CrazyBanner showBanner = new CrazyBanner();
             showBanner.Show();
@@ -677,17 +677,17 @@ namespace FennoNo
             TELEX telex = new TELEX();
             telex.Show();
         }
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void addBugReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AddBugReport addBugR = new AddBugReport();
             addBugR.Show();
         }
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void addFeatureToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AddFeature addFeatureR = new AddFeature();
             addFeatureR.Show();
         }
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void addFeedBackToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AddFeeadBack addFeeadBackR = new AddFeeadBack();
             addFeeadBackR.Show();

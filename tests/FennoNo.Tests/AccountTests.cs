@@ -99,12 +99,12 @@ namespace FennoNo.Tests
             WithUser(user =>
             {
                 Main main = Ui.Login(user, "pw1");
-                var form = Open<ChangeMagicWord>(main, "toolStripMenuItem1");
+                var form = Open<ChangeMagicWord>(main, "changeMagicWordToolStripMenuItem");
                 Assert.Equal("old magic", Ui.Get<TextBox>(form, "textBoxMagicWord").Text);
                 Type(form, "textBoxMagicWord", "new magic");
                 Ui.Click(form, "buttonOK");
                 Assert.Equal("new magic", Column("MagicWord", user));
-                form = Open<ChangeMagicWord>(main, "toolStripMenuItem1");
+                form = Open<ChangeMagicWord>(main, "changeMagicWordToolStripMenuItem");
                 Assert.Equal("new magic", Ui.Get<TextBox>(form, "textBoxMagicWord").Text);
             });
         }

@@ -46,10 +46,10 @@ namespace FennoNo.Tests
             {
                 Main main = Ui.Login("maria", "maria2026");
                 string[] before = Outbox();
-                Ui.Menu(main, "toolStripMenuItem3");
+                Ui.Menu(main, "addBugReportToolStripMenuItem");
                 Ui.Click(Ui.Open<AddBugReport>(), "buttonSend");
                 Assert.Equal(new[] { "Please write the text first." }, Ui.Messages);
-                foreach (var kind in new[] { "toolStripMenuItem3:Bug Report", "toolStripMenuItem4:Feature", "toolStripMenuItem5:FeedBack", "advertisingUrlToIndexToolStripMenuItem:Url To Index" })
+                foreach (var kind in new[] { "addBugReportToolStripMenuItem:Bug Report", "addFeatureToolStripMenuItem:Feature", "addFeedBackToolStripMenuItem:FeedBack", "advertisingUrlToIndexToolStripMenuItem:Url To Index" })
                 {
                     string[] p = kind.Split(':');
                     string text = "text " + Guid.NewGuid();

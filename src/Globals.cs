@@ -160,7 +160,7 @@ namespace FennoNo
 
 
         public static string frmMessage = "";
-        public static string frmCapion = "";
+        public static string frmCaption = "";
 
     }
 

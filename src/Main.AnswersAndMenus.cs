@@ -26,10 +26,10 @@ namespace FennoNo
             sPathDB = sPathDB + FennoNo.Globals.NameField; // NameField
             sPathDB = sPathDB.Replace("|", "\\");
             sPathDB = sPathDB.Split('>')[0];
-            string aSPathDB = sPathDB;
-            string[] aaSPathDB = aSPathDB.Split('\\');
-            aSPathDB = aaSPathDB[aaSPathDB.Length - 1];
-            sPathDB = sPathDB + "\\" + aSPathDB + ".sqlite3";
+            string nameDB = sPathDB;
+            string[] pathParts = nameDB.Split('\\');
+            nameDB = pathParts[pathParts.Length - 1];
+            sPathDB = sPathDB + "\\" + nameDB + ".sqlite3";
             return sPathDB;
         }
 

@@ -774,12 +774,11 @@ namespace FennoNo
                     break;
             }
 
-            string extApp_ = ".html";
             var process = new System.Diagnostics.Process()
             {
                 StartInfo = new System.Diagnostics.ProcessStartInfo()
                 {
-                    FileName = FennoNo.Program.retFileExe(sender, e, extApp_),  
+                    FileName = FennoNo.Program.retFileExe(sender, e, ".html"),  
                     Arguments = url
                 }
             };
